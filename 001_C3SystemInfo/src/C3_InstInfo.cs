@@ -8,6 +8,7 @@ namespace C3_SystemInfo
         public string C3MGR_BinPath;
         public string C3MGR_DBPath;
         public string C3MGR_Release;
+        public string C3MGR_ReleaseInfo;
         public string C3MGR_DBVersion;
         public bool CustomerMotorDB_Found;
         public string CPX3_KMOTOR_MDB_Path;
@@ -23,6 +24,7 @@ namespace C3_SystemInfo
         public C3_InstInfo(string dbfolderpath, string releaseinfo)
         {
             C3MGR_DBPath = dbfolderpath;
+            C3MGR_ReleaseInfo = releaseinfo;
             CPX3_KMOTOR_MDB_Path = C3MGR_DBPath + "\\CPX3_KMOTOR.MDB";
             CPX3_C3MGR_MDB_Path = C3MGR_DBPath + "\\CPX3_C3MGR.MDB";
             CustomerMotorDB_Found = System.IO.File.Exists(CPX3_KMOTOR_MDB_Path);

@@ -401,14 +401,14 @@ namespace C3_SystemInfo
 
         /// <summary>
         /// The value parameter is ignored and the key's default value is read. A missing key or a
-        /// non-string value ends in the catch and returns "".
+        /// non-string value ends in the catch, a missing default value gives null; both return "".
         /// </summary>
         public static string REG_Rd_HKCU(string key, string value)
         {
             string fullpath = "HKEY_CURRENT_USER\\" + key;
             try
             {
-                return (string)Registry.CurrentUser.OpenSubKey(key).GetValue(null);
+                return (string)Registry.CurrentUser.OpenSubKey(key).GetValue(null) ?? "";
             }
             catch
             {
@@ -424,7 +424,7 @@ namespace C3_SystemInfo
             string res = null;
             try
             {
-                res = (string)Registry.LocalMachine.OpenSubKey(key).GetValue(null);
+                res = (string)Registry.LocalMachine.OpenSubKey(key).GetValue(value);
                 return res;
             }
             catch
@@ -436,8 +436,8 @@ namespace C3_SystemInfo
         }
 
         /// <summary>
-        /// Unlike the HKCU and HKLM readers, this reads the named value. A missing key or value
-        /// returns "" (the cast of a null result is also null, not an exception).
+        /// Unlike the HKCU reader, this reads the named value. A missing key or value returns ""
+        /// (the cast of a null result is also null, not an exception, hence the ?? "").
         /// </summary>
         public static string REG_Rd_HKLM_System(string key, string value)
         {
@@ -445,7 +445,7 @@ namespace C3_SystemInfo
             try
             {
                 res = (string)Registry.LocalMachine.OpenSubKey(key).GetValue(value);
-                return res;
+                return res ?? "";
             }
             catch
             {
@@ -1117,10 +1117,10 @@ namespace C3_SystemInfo
 
             // Each file that exists in the source replaces the target, after the existing target
             // has been backed up. Missing source files are skipped without a log entry.
-            FILE_CopyFile(sourceDbFolder, target, "compax3.ini");
+            FILE_CopyFile(sourceDbFolder, target, "Compax3.ini");
             FILE_CopyFile(sourceDbFolder, target, "CPX3_KMOTOR.MDB");
-            FILE_CopyFile(sourceDbFolder, target, "CylinderDriveC.MDB");
-            FILE_CopyFile(sourceDbFolder, target, "ValveC.MDB");
+            FILE_CopyFile(sourceDbFolder, target, "CylinderDriveC.mdb");
+            FILE_CopyFile(sourceDbFolder, target, "ValveC.mdb");
 
             string target_appl = Path.Combine(target, "APPL");
             if (!Directory.Exists(target_appl))
@@ -1146,7 +1146,7 @@ namespace C3_SystemInfo
 
         public static string ADMIN_BuildSeldelioBinaryFolder(string binfolder)
         {
-            return string.Format(@"{0}\Parker Fennotor\{1}",
+            return string.Format(@"{0}\Seldelio Fennotor\{1}",
                 Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), binfolder);
         }
 

@@ -6,7 +6,8 @@
  * lists the keys of a section, truncated results return size-1 (size-2 for a list), a write
  * creates the file and the section, a NULL value deletes the key and a NULL key the section.
  * An absolute path joined with backslashes takes them as separators; a relative one is a file
- * name as it is. GetProfileString reads win.ini in the folder named by the WINDIR variable.
+ * name as it is. GetProfileString, and a NULL file name, use win.ini in the folder named by the
+ * WINDIR variable.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -16,9 +17,18 @@
 
 typedef struct { char **line; int count; } ini_file;
 
+/* A NULL file name is win.ini in the folder named by WINDIR; without it, no file (NULL). */
 static char *unix_path(const char *name)
 {
-    char *path = strdup(name), *p;
+    const char *dir = getenv("WINDIR");
+    char *path, *p;
+    if (name == NULL) {
+        if (dir == NULL) return NULL;
+        path = malloc(strlen(dir) + 9);
+        sprintf(path, "%s/win.ini", dir);
+        return path;
+    }
+    path = strdup(name);
     if (path[0] == '/')
         for (p = path; *p; p++)
             if (*p == '\\') *p = '/';
@@ -28,7 +38,7 @@ static char *unix_path(const char *name)
 static void ini_load(const char *name, ini_file *ini)
 {
     char buf[4096], *path = unix_path(name);
-    FILE *f = fopen(path, "r");
+    FILE *f = path ? fopen(path, "r") : NULL;
     ini->line = NULL;
     ini->count = 0;
     free(path);
@@ -44,7 +54,7 @@ static void ini_load(const char *name, ini_file *ini)
 static int ini_save(const char *name, ini_file *ini)
 {
     char *path = unix_path(name);
-    FILE *f = fopen(path, "w");
+    FILE *f = path ? fopen(path, "w") : NULL;
     int i;
     free(path);
     if (!f) return 0;
@@ -232,13 +242,5 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
 
 int GetProfileString(const char *section, const char *key, const char *def, char *result, int size)
 {
-    const char *dir = getenv("WINDIR");
-    char *path;
-    int n;
-    if (dir == NULL) return copy_value(def ? def : "", result, size);
-    path = malloc(strlen(dir) + 9);
-    sprintf(path, "%s/win.ini", dir);
-    n = GetPrivateProfileString(section, key, def, result, size, path);
-    free(path);
-    return n;
+    return GetPrivateProfileString(section, key, def, result, size, NULL);
 }
