@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using C3_Communication;
 
 namespace MibeVia
 {
@@ -301,7 +302,7 @@ namespace MibeVia
             {
                 // The same text is returned for a missing row's column as for any query failure; a
                 // missing ID with an existing table gives an empty string instead.
-                s = string.Format("ERROR: DCPERRORSTR id == {0} {1} not found !", id, DB_GetLanguageIdStr);
+                s = string.Format("ERROR: ERRORSTR id == {0} {1} not found !", id, DB_GetLanguageIdStr);
             }
             return s;
         }
@@ -797,7 +798,7 @@ namespace MibeVia
         public static void DB_Do_GetListOfAllMappingObjects(ListBox lb)
         {
             lb.Items.Clear();
-            lb.Items.Add("List of all mapping objects (pdsigno > 0)" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString());
+            lb.Items.Add("List of all mapping objects (pdsigno > 0) " + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString());
             lb.Items.Add("");
 
             OleDbDataReader reader = DB_GetReader(string.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX"));

@@ -221,6 +221,8 @@ namespace MibeVia
 
                 GUI_InitI32_ProfiNET();
             }
+            Core.fmain.pnlP2.Refresh();
+            Core.fmain.pnlP3.Refresh();
         }
 
         private static bool GUI_InitI21_CanOpen()
@@ -454,7 +456,7 @@ namespace MibeVia
         {
             int SelIndex = -1;
 
-            if (Core.fmain.lvP2.SelectedIndices != null)
+            if (Core.fmain.lvP2.SelectedIndices.Count > 0)
             {
                 SelIndex = Core.fmain.lvP2.SelectedIndices[0];
                 if (PLC_C3[SelIndex].IsDefault) { return; }
@@ -478,7 +480,7 @@ namespace MibeVia
 
             int SelIndex = -1;
 
-            if (Core.fmain.lvP3.SelectedIndices != null)
+            if (Core.fmain.lvP3.SelectedIndices.Count > 0)
             {
                 SelIndex = Core.fmain.lvP3.SelectedIndices[0];
                 if (C3_PLC[SelIndex].IsDefault) { return; }
