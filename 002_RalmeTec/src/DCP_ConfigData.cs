@@ -533,9 +533,10 @@ namespace RalmeTec
                 return false;
             if (!Check_IROOM(3863))
                 return false;
-            // The 3801/3802 limits apply only in run mode 4.
+            // The 3801/3802 limits apply only in run mode 4; their fields are on the run-mode page.
             if (RunMode == 4)
             {
+                ConfigValidPageID = 0;
                 if (!Check_IROOM(3801))
                     return false;
                 if (!Check_IROOM(3802))

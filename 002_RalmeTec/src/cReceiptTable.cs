@@ -302,7 +302,7 @@ namespace RalmeTec
       // The flag is cleared only after the device answered and the text parsed for the requested
       // column. A parse failure therefore counts as an online error, and the row stays unchanged.
       OnlineError = true;
-      if (Core.c3.IPC_ONLINE_RdObj(1900 + row, col, ref value))
+      if (Core.c3.IPC_ONLINE_RdObj(1900 + col, row, ref value))
       {
         // The device's text goes through this correction before it is parsed.
         value = Core.c3.C3_DecimalPointCorrection(value);
@@ -401,8 +401,8 @@ namespace RalmeTec
       }
 
       
-      // The object is 1900 + row, and the subindex is the column.
-      OnlineError = !Core.c3.IPC_ONLINE_WrObj(1900 + row, col, value);
+      // The object is 1900 + col, and the subindex is the row.
+      OnlineError = !Core.c3.IPC_ONLINE_WrObj(1900 + col, row, value);
       return !OnlineError;
     }
 
@@ -433,7 +433,7 @@ namespace RalmeTec
           Core.dcpConfig.wz10ReceiptTable.statusStrip1.Update();
           for (int c = 1; c <= 9; c++)
           {
-            ONLINE_RdObj(c, r);
+            ONLINE_RdObj(r, c);
           }
         }
       }
@@ -527,6 +527,8 @@ namespace RalmeTec
       if (saveFD.ShowDialog() != DialogResult.OK) return;
 
       TextWriter tw = new StreamWriter(saveFD.FileName);
+      // GUI_Load splits on CRLF only, so the lines end in CRLF on every platform.
+      tw.NewLine = "\r\n";
 
 
       // This header line does not start with an integer key, so GUI_Load skips it when the file is

@@ -232,7 +232,7 @@ namespace RalmeTec {
     public bool GetValues() {
       //Exitdruck-Regelung
       //--------------------------------------------
-      if (Core.dcpConfig.Data.Iroom(3800) != 4) {
+      if (Core.dcpConfig.Data.RunMode != 4) {
         Core.dcpConfig.Data.SetIroom(3801, 0);
         Core.dcpConfig.Data.SetIroom(3802, 0);
       } else {

@@ -94,8 +94,6 @@ namespace CALBEREL
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            DB_OpenSystemMdb();
-
             // -P= sets the process ID that selects the registry subtree, -L= sets the language,
             // and -REFRESH rewrites the values without user input. int.TryParse writes 0 when
             // parsing fails, so an unparsable -L= selects German and an unparsable -P= selects ID
@@ -131,6 +129,7 @@ namespace CALBEREL
             {
                 //none
             }
+            DB_OpenSystemMdb();
 
             // Language 0 is German, 2 French, anything else English. The string is also the name
             // of the text column read from GUISTR and GEARTYPE.
@@ -205,6 +204,7 @@ namespace CALBEREL
 
             if ((int)timer1.Tag == 2)       //Refresh Values to C3MGR
             {
+                Enabled = true;             // Mono's Form.Close() ignores a disabled form
                 GUI_CloseWizard();
             }
         }
@@ -480,7 +480,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_Nachschmierung) return;
 
-            GUI_HideSelector("1111000000");
+            GUI_HideSelector("11110000000");
             string s = DB_GetGuiStr(140);
             toolTip1.SetToolTip(wizETH.cbx4, s);
             errorProvider1.SetError(wizETH.cbx4, s);
@@ -518,7 +518,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_Motorflansch) return;
 
-            GUI_HideSelector("1111100000");
+            GUI_HideSelector("11111000000");
             string s = DB_GetGuiStr(150);
             toolTip1.SetToolTip(wizETH.cbx5, s);
             errorProvider1.SetError(wizETH.cbx5, s);
@@ -555,7 +555,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_Montageart) return;
 
-            GUI_HideSelector("1111110000");
+            GUI_HideSelector("11111100000");
             string s = DB_GetGuiStr(160);
             toolTip1.SetToolTip(wizETH.cbx6, s);
             errorProvider1.SetError(wizETH.cbx6, s);
@@ -594,7 +594,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_Kolbenstange) return;
 
-            GUI_HideSelector("1111111000");
+            GUI_HideSelector("11111110000");
             string s = DB_GetGuiStr(170);
             toolTip1.SetToolTip(wizETH.cbx7, s);
             errorProvider1.SetError(wizETH.cbx7, s);
@@ -632,7 +632,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_NOption) return;
 
-            GUI_HideSelector("1111111100");
+            GUI_HideSelector("11111111000");
             string s = DB_GetGuiStr(180);
             toolTip1.SetToolTip(wizETH.cbx8, s);
             errorProvider1.SetError(wizETH.cbx8, s);
@@ -668,7 +668,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_HubinMM) return;
 
-            GUI_HideSelector("1111111110");
+            GUI_HideSelector("11111111100");
             string s = DB_GetGuiStr(190);
             toolTip1.SetToolTip(wizETH.cbx9, s);
             errorProvider1.SetError(wizETH.cbx9, s);
@@ -710,7 +710,7 @@ namespace CALBEREL
         {
             if (ETHstate != enEthSelectorState.ETH_Schutzart) return;
 
-            GUI_HideSelector("1111111111");
+            GUI_HideSelector("11111111110");
             string s = DB_GetGuiStr(200);
             toolTip1.SetToolTip(wizETH.cbx10, s);
             errorProvider1.SetError(wizETH.cbx10, s);
@@ -1600,6 +1600,7 @@ namespace CALBEREL
 
             if (GEAR_TypeID > 1000) //industry        ToothBeltGear
             {
+                GEAR_GetRatioValues();
                 if (GEAR_Ratio < 3) return false;
                 return true;
             }
@@ -1745,7 +1746,7 @@ namespace CALBEREL
                     }
                     wizGEAR.cbxRatio.Items.Clear();
                     wizGEAR.cbxRatio.Items.AddRange(GEAR_RatioRange.Split(';'));
-                    GUI_SelectItem(wizGEAR.cbxRatio, GEAR_Ratio.ToString());
+                    wizGEAR.cbxRatio.SelectedIndex = wizGEAR.cbxRatio.Items.IndexOf(GEAR_Ratio.ToString());
                 }
             }
 
@@ -2135,6 +2136,7 @@ namespace CALBEREL
             {
                 wizGEAR.lblHint.Text = s;
                 wizGEAR.lblHint.BackColor = SeldelioOrange;
+                wizGEAR.lblHint.Visible = true;
             }
         }
 
