@@ -265,8 +265,14 @@ namespace RalmeTec.Tests
             Assert.Null(Get("ONLINE", "1932.9"));
             // CSV round trip
             string csv = Path.Combine(dir, "recipe.csv");
-            // After saving, the file is opened in its viewer (Process.Start), which this machine refuses.
-            Assert.ThrowsAny<System.ComponentModel.Win32Exception>(() => WithFileDialog(csv, () => Data.ReceiptTable.GUI_Save()));
+            // After saving, the file is opened in its viewer (Process.Start), which a machine without one refuses.
+            try
+            {
+                WithFileDialog(csv, () => Data.ReceiptTable.GUI_Save());
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
             string[] lines = File.ReadAllText(csv).Split(new[] { "\r\n" }, StringSplitOptions.None);
             Assert.Contains("1905005;77;Obj 1905.5;C5R5", lines);
             rows[4].Col5_I24 = 0;
