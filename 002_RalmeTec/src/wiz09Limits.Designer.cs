@@ -32,6 +32,7 @@ namespace RalmeTec
             this.grid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellEndEdit);
             this.grid.SizeChanged += new System.EventHandler(this.grid_SizeChanged);
             this.grid.CurrentCellDirtyStateChanged += new System.EventHandler(this.grid_CurrentCellDirtyStateChanged);
+            this.grid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellValueChanged);
             // 
             // wiz09Limits
             // 

@@ -30,5 +30,14 @@ namespace RalmeTec
         {
             Core.dcpConfig.GUI_CbxParamChanged(grid);
         }
+
+        /// <summary>
+        /// Mono raises no CurrentCellDirtyStateChanged for a combo cell. Once the choice is committed,
+        /// EditedFormattedValue equals the value.
+        /// </summary>
+        private void grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            Core.dcpConfig.GUI_CbxParamChanged(grid);
+        }
     }
 }
