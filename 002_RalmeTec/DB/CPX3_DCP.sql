@@ -127,7 +127,7 @@ INSERT INTO DCPERRORSTR VALUES
 (10,'Fehler','Error'),
 (12,'Speichern fehlgeschlagen','Saving failed'),
 (100,'Bitte zuerst eine Betriebsart wählen','Please choose a run mode first'),
-(1000,'Keine Online-Verbindung zum Compax3','No online connection to the Compax3'),
+(1000,'Keine Online-Verbindung zum Antrieb','No online connection to the drive'),
 (2000,'Ungültiger Wert','Invalid value'),
 (10001,'Keine Betriebsart gewählt','No run mode chosen'),
 (10010,'AI0: keine Schnittstelle gewählt','AI0: no interface chosen'),

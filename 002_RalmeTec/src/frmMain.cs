@@ -27,12 +27,13 @@ namespace RalmeTec
         {
             if (!Core.c3.C3Mgr_ConnectionOK())
             {
-                MessageBox.Show("No C3 ServoManager instance found !" + Environment.NewLine + "DCP wizard will be closed !", "ERROR 2", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No drive manager instance found !" + Environment.NewLine + "DCP wizard will be closed !", "ERROR 2", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
                 return;
             }
-            // An invalid device leaves an empty tree, so the navigation is hidden.
-            if (!Core.dcpConfig.GUI_WizardInit()) Core.dcpConfig.GUI_HideNavBtns();
+            // In configuration mode an invalid device leaves an empty tree, so the navigation is hidden.
+            // The selector sets the DCP code of such a project, so it keeps its Next.
+            if (!Core.dcpConfig.GUI_WizardInit() && Core.c3.DCPConfigMode) Core.dcpConfig.GUI_HideNavBtns();
             // Built in Load, because refresh mode closes the form inside it.
             Core.dcpConfig.GUI_BuildWizTree();
         }

@@ -6,7 +6,7 @@
 //   [CFG]       config objects by number        [MSR]    string values by number
 //   [ARR]       the recipe array as row,col     [ONLINE] the drive's online objects as obj.sub
 //   [DB<table>] string tables by id             [DW]     object captions by number
-//   [PRJ]       the project actions asked for
+//   [PRJ]       the project actions asked for; a new drive type is also set as [CFG] 10
 // Connected means the file exists. The window handle is ignored and no messages arrive. The
 // wizard's mode comes from its command line: -SELECTOR, -REFRESH, otherwise configuration.
 using System;
@@ -215,14 +215,16 @@ namespace C3_Communication
             return Rd("DW", no.ToString()) ?? "";
         }
 
+        /// <summary>The new drive type becomes the project's type, read back as config string 10; an empty type is refused.</summary>
         public bool IPC_PRJ_SelectNewCompaxType(string type)
         {
-            return Wr("PRJ", "DriveType", type);
+            return !string.IsNullOrEmpty(type) && Wr("PRJ", "DriveType", type) && Wr("CFG", "10", type);
         }
 
+        /// <summary>A motor id of 0 or less is refused.</summary>
         public bool IPC_PRJ_SelectNewMotor(int motorId)
         {
-            return Wr("PRJ", "Motor", motorId.ToString());
+            return motorId > 0 && Wr("PRJ", "Motor", motorId.ToString());
         }
 
         public bool IPC_PRJ_SetModifiedFlag()

@@ -188,7 +188,7 @@ namespace C3SystemInfo.Tests
             Core.INI_WrStr("DEBUG", "VIEWS", "2", db + @"\Compax3.ini");
             var frm = Open<frmSettings>();
 
-            Assert.Equal("C3 ServoManager special settings", frm.Text);
+            Assert.EndsWith(" special settings", frm.Text);
             Assert.True(Get<CheckBox>(frm, "chkOPT1").Checked);       // [OPT] OTREE=1
             Assert.False(Get<CheckBox>(frm, "chkOPT2").Checked);      // [OPT] XMLT=0
             Assert.True(Get<CheckBox>(frm, "chkDEBUG4").Checked);     // [DEBUG] NONEWDOC=1

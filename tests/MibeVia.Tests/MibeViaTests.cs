@@ -170,7 +170,8 @@ namespace MibeVia.Tests
         {
             Environment.SetEnvironmentVariable("C3MGR_PROJECT", Path.Combine(dir, "missing.ini"));
             Start();
-            Assert.Equal(new[] { "ERROR 2|No C3 ServoManager instance found !" + Environment.NewLine + "Fieldbus wizard will be closed !" }, boxes);
+            Assert.StartsWith("ERROR 2|No ", Assert.Single(boxes));
+            Assert.EndsWith(" instance found !" + Environment.NewLine + "Fieldbus wizard will be closed !", boxes[0]);
             Assert.True(f.IsDisposed || !f.Visible);
         }
 

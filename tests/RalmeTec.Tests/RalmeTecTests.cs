@@ -228,11 +228,12 @@ namespace RalmeTec.Tests
             g.Rows[0].Cells[1].Value = "5000";
             var box = WithMessageBoxes(() => Cfg.GUI_EndEditParam(g, end));
             Assert.Equal(new[] { "Error: 10100 - Max. speed [rpm]|Value out of range" + Environment.NewLine + "0 .. 3000" }, box);
-            // combo row 3865 (row 1): the item position is stored
+            // combo row 3865 (row 1), changed through the grid: the item position is stored
             Assert.Equal("Warning", g.Rows[1].Cells[1].Value);
             g.CurrentCell = g.Rows[1].Cells[1];
-            g.Rows[1].Cells[1].Value = "Off";
-            Cfg.GUI_CbxParamChanged(g);
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = 2;
+            g.EndEdit();
             Assert.Equal(2, Data.Iroom(3865));
         }
 
@@ -323,9 +324,10 @@ namespace RalmeTec.Tests
             Assert.Equal(new[] { "DCP-016-C-230-PB-01", "DCP-045-V-400-PB-02" }, sel.lbxDCPType.Items.Cast<string>());
             Assert.Equal(0, sel.lbxDCPType.SelectedIndex);   // the project's code
             sel.lbxDCPType.SelectedIndex = 1;
-            // Next in selector mode (the mode comes from the command line, which a test cannot set)
+            // Next in selector mode, called here directly: the mode comes from the command line of this process
             Assert.True((bool)Call(Cfg, "CFG_SetNewDCPType"));
             Assert.Equal("C3S150V4F10I20T70M21", Get("PRJ", "DriveType"));
+            Assert.Equal("C3S150V4F10I20T70M21", Get("CFG", "10"));
             Assert.Equal("1105", Get("PRJ", "Motor"));
             Assert.Equal("DCP-045-V-400-PB-02", Get("MSR", "2999"));
             Assert.Equal("P045V", Get("MSR", "3001"));
@@ -336,6 +338,22 @@ namespace RalmeTec.Tests
             Assert.Equal("2", Get("CFG", "90"));
             Assert.Equal("1", Get("PRJ", "InitScript"));
             Assert.Equal("1", Get("PRJ", "Modified"));
+        }
+
+        [Fact]
+        public void J8_Selector_ProjectWithoutDcpCode_ShowsNextAndWritesNothingWithoutSelection()
+        {
+            File.WriteAllLines(prj, File.ReadAllLines(prj).Where(l => !l.StartsWith("2999=")));
+            string before = File.ReadAllText(prj);
+            // The mode comes from the command line, so the wizard runs in a C# shell started with -SELECTOR.
+            string script = Path.Combine(dir, "selector.cs"), bin = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
+            File.WriteAllText(script, "var f = new RalmeTec.frmMain(); f.Show(); System.Windows.Forms.Application.DoEvents(); f.btnNext.PerformClick(); System.Console.Write(f.btnNext.Visible + \" \" + f.IsDisposed);");
+            var psi = new ProcessStartInfo("csharp", string.Format("-r:\"{0}/RalmeTec.exe\" -r:System.Windows.Forms \"{1}\" -- -SELECTOR", bin, script)) { UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["C3MGR_PROJECT"] = prj;
+            psi.EnvironmentVariables["MONO_PATH"] = bin;
+            var p = Process.Start(psi);
+            Assert.Equal("True False", p.StandardOutput.ReadToEnd());
+            Assert.Equal(before, File.ReadAllText(prj));
         }
 
         [Fact]
