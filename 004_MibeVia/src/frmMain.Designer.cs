@@ -324,7 +324,7 @@ namespace MibeVia
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 18.64952F));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 81.35048F));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 201F));
-            tableLayoutPanel1.Controls.Add(lblMode, 0, 0);
+            tableLayoutPanel1.Controls.Add(lblMode, 1, 0);
             tableLayoutPanel1.Controls.Add(pictureBox1, 0, 0);
             tableLayoutPanel1.Controls.Add(imgFieldbus, 2, 0);
             tableLayoutPanel1.Dock = DockStyle.Top;

@@ -183,6 +183,7 @@ namespace MibeVia.Tests
             Assert.Equal(Color.LightGreen, Get<ToolStripLabel>(f, "lblC3Inst").BackColor);
             Assert.Equal("PROFIBUS wizard --  C3S025V2F10I20T20M21", f.Text);
             Assert.Equal("Run mode: Flow control", f.lblMode.Text);
+            Assert.True(f.lblMode.Width > TextRenderer.MeasureText(f.lblMode.Text, f.lblMode.Font).Width);
             Assert.NotNull(f.imgFieldbus.Image);
             Assert.Equal(new[] { "PKW mode", "Error reaction" }, new[] { f.label2.Text, f.label3.Text });
             Assert.Equal(new object[] { "Without PKW", "With PKW" }, f.comboBox2.Items.Cast<object>());
