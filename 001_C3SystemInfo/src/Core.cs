@@ -195,9 +195,9 @@ namespace C3_SystemInfo
         }
 
         /// <summary>
-        /// Reads into a 250-byte buffer and decodes it as ASCII, so longer values come back
-        /// truncated. A length below 1 is treated as missing, so a key that is present but empty
-        /// also yields the default.
+        /// Reads into a 250-byte buffer, so longer values come back truncated, and decodes it in
+        /// the ANSI code page the API returns it in. A length below 1 is treated as missing, so a
+        /// key that is present but empty also yields the default.
         /// </summary>
         public static string INI_RdStr(string section, string key, string defaultvalue)
         {
@@ -208,7 +208,7 @@ namespace C3_SystemInfo
             {
                 return defaultvalue.ToString();
             }
-            string res = Encoding.ASCII.GetString(result, 0, len);
+            string res = Encoding.Default.GetString(result, 0, len);
             return res;
         }
 
@@ -240,12 +240,11 @@ namespace C3_SystemInfo
         }
 
         /// <summary>
-        /// Only the exact value 1 gives true. A missing key reads "??", fails to parse and gives
-        /// false, whatever defaultvalue was passed.
+        /// Only the exact value 1 gives true. A missing key reads as defaultvalue.
         /// </summary>
         public static bool INI_RdBool(string section, string key, bool defaultvalue)
         {
-            string s = INI_RdStr(section, key, "??");
+            string s = INI_RdStr(section, key, defaultvalue ? "1" : "0");
             int v = 0;
             try
             {
@@ -345,7 +344,7 @@ namespace C3_SystemInfo
                 {
                     // The final terminator is dropped before splitting. An empty section yields an
                     // array with a single empty string.
-                    string res = Encoding.ASCII.GetString(result, 0, len - (len > 0 ? 1 : 0));
+                    string res = Encoding.Default.GetString(result, 0, len - (len > 0 ? 1 : 0));
                     return res.Split(new[] { '\0' });
                 }
             }
@@ -551,7 +550,9 @@ namespace C3_SystemInfo
                     line = line + key64.GetValue("Name").ToString() + ";";
                     line = line + key64.GetValue("Version").ToString() + ";";
                     s.Add(line);
+                    key64.Close();
                 }
+                tkey.Close();
             }
             catch
             {
@@ -643,18 +644,18 @@ namespace C3_SystemInfo
 
         /// <summary>
         /// Builds the per-user VirtualStore copy of the DB folder, where file virtualization
-        /// redirects writes to Program Files. There is no space in "Program Files(x86)".
+        /// redirects writes to Program Files.
         /// </summary>
         public static string DIR_GetVirtualDB()
         {
             // from:
-            // "G:\\Users\\xxx\\AppData\\Local\\VirtualStore\\Program Files(x86)\\Seldelio Fennotor\\C3MGR2\\DB"
+            // "G:\\Users\\xxx\\AppData\\Local\\VirtualStore\\Program Files (x86)\\Seldelio Fennotor\\C3MGR2\\DB"
             // LocalApplicationData "G:\Users\xxx\AppData\Local"
 
             string localadata = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             if (OSInfo.Is64BitOperatingSystem())
             {
-                return localadata + "\\VirtualStore\\Program Files(x86)\\Seldelio Fennotor\\C3MGR2\\DB";
+                return localadata + "\\VirtualStore\\Program Files (x86)\\Seldelio Fennotor\\C3MGR2\\DB";
             }
             return localadata + "\\VirtualStore\\Program Files\\Seldelio Fennotor\\C3MGR2\\DB";
         }
@@ -891,14 +892,13 @@ namespace C3_SystemInfo
         }
 
         /// <summary>
-        /// Month and day are not zero-padded, so stamps can collide or sort wrongly. Example: 1 Nov
-        /// 10:00:00 and 11 Jan 10:00:00 both produce "20xx111100000" style strings of equal length.
+        /// Every part is zero-padded, e.g. "20xx0111100000" for 11 Jan 10:00:00.
         /// </summary>
         public static string DateTimeNowStr()
         {
             DateTime dtn = DateTime.Now;
             string datenow = dtn.Year.ToString("D4") +
-                             dtn.Month.ToString("D") + dtn.Day.ToString("D") + dtn.Hour.ToString("D2") +
+                             dtn.Month.ToString("D2") + dtn.Day.ToString("D2") + dtn.Hour.ToString("D2") +
                              dtn.Minute.ToString("D2") + dtn.Second.ToString("D2");
             return datenow;
         }
@@ -1109,38 +1109,44 @@ namespace C3_SystemInfo
             }
 
             INS_OpenInstallLog();
-            INS_AddEmptyLine();
-            INS_AddLogText("** UPDATE DB, Templates, settings **");
-            INS_AddLogText("  SOURCE: " + sourceDbFolder);
-            INS_AddLogText("  TARGET: " + target);
-            INS_AddEmptyLine();
-
-            // Each file that exists in the source replaces the target, after the existing target
-            // has been backed up. Missing source files are skipped without a log entry.
-            FILE_CopyFile(sourceDbFolder, target, "Compax3.ini");
-            FILE_CopyFile(sourceDbFolder, target, "CPX3_KMOTOR.MDB");
-            FILE_CopyFile(sourceDbFolder, target, "CylinderDriveC.mdb");
-            FILE_CopyFile(sourceDbFolder, target, "ValveC.mdb");
-
-            string target_appl = Path.Combine(target, "APPL");
-            if (!Directory.Exists(target_appl))
+            try
             {
-                Directory.CreateDirectory(target_appl);
-            }
+                INS_AddEmptyLine();
+                INS_AddLogText("** UPDATE DB, Templates, settings **");
+                INS_AddLogText("  SOURCE: " + sourceDbFolder);
+                INS_AddLogText("  TARGET: " + target);
+                INS_AddEmptyLine();
 
-            if (Directory.Exists(target_appl))
-            {
-                string source_appl = Path.Combine(sourceDbFolder, "APPL");
-                int count = DIR_ContentsFiles(source_appl);
-                if (count > 0)
+                // Each file that exists in the source replaces the target, after the existing
+                // target has been backed up. Missing source files are skipped without a log entry.
+                FILE_CopyFile(sourceDbFolder, target, "Compax3.ini");
+                FILE_CopyFile(sourceDbFolder, target, "CPX3_KMOTOR.MDB");
+                FILE_CopyFile(sourceDbFolder, target, "CylinderDriveC.mdb");
+                FILE_CopyFile(sourceDbFolder, target, "ValveC.mdb");
+
+                string target_appl = Path.Combine(target, "APPL");
+                if (!Directory.Exists(target_appl))
                 {
-                    // Only the top level of APPL is copied, and existing files in the target are
-                    // kept.
-                    FILE_CopyCompleteFolder(source_appl, target_appl, false);
-                    INS_AddLogText(string.Format("COPY APPL files from {0}", source_appl));
+                    Directory.CreateDirectory(target_appl);
+                }
+
+                if (Directory.Exists(target_appl))
+                {
+                    string source_appl = Path.Combine(sourceDbFolder, "APPL");
+                    int count = DIR_ContentsFiles(source_appl);
+                    if (count > 0)
+                    {
+                        // Only the top level of APPL is copied, and existing files in the target
+                        // are kept.
+                        FILE_CopyCompleteFolder(source_appl, target_appl, false);
+                        INS_AddLogText(string.Format("COPY APPL files from {0}", source_appl));
+                    }
                 }
             }
-            INS_CloseInstallLog();
+            finally
+            {
+                INS_CloseInstallLog();
+            }
             return true;
         }
 

@@ -156,6 +156,9 @@ namespace C3SystemInfo.Tests
         [Fact]
         public void J1_MainWindow_ShowsRegisteredInstallationAndSystem()
         {
+            string devDir = Path.Combine(root, "Vorlagen J\u00e9r\u00f4me");
+            Directory.CreateDirectory(devDir);
+            Core.INI_WrStr("APPL", "DevDir", devDir, db + @"\Compax3.ini");
             string[] lines = Lines(Open<frmMain>(), "lbxInfo");
 
             Assert.Equal("C3MGR2.EXE: " + Path.Combine(bin, "C3MGR2.EXE") + "  version 1.0.0.0", lines[0]);
@@ -163,6 +166,7 @@ namespace C3SystemInfo.Tests
             Assert.Contains("Release: R09-50  DB version: 9.50.12", lines);
             Assert.Contains("Compax3.ini: " + db + @"\Compax3.ini", lines);
             Assert.Contains("Installation OK: True  Portable: False", lines);
+            Assert.Contains("Template DevDir: " + devDir + "  IDE: True", lines);
             Assert.Contains(lines, l => l.StartsWith("Processor: "));
             Assert.Contains(lines, l => l.StartsWith("Physical memory: ") && l.EndsWith(" % used") && !l.StartsWith("Physical memory: 0 MB"));
             Assert.Contains("Administrator: " + Core.USER_IsAdministrator() + "  64-bit OS: " + Environment.Is64BitOperatingSystem, lines);
@@ -279,7 +283,7 @@ namespace C3SystemInfo.Tests
         [Fact]
         public void J7_OtherInstallation_ListedAndCustomerDataCopied()
         {
-            string virtualDb = Core.DIR_GetVirtualDB().Replace('\\', '/');
+            string virtualDb = Path.Combine(root, "local", "VirtualStore", Environment.Is64BitOperatingSystem ? "Program Files (x86)" : "Program Files", "Seldelio Fennotor", "C3MGR2", "DB");
             string older = Path.GetDirectoryName(virtualDb);
             LayOutInstallation(older, "CREATE TABLE C3SYS (id INT, TVALUE TEXT); INSERT INTO C3SYS VALUES (2, '9.30.1'), (10, 'R09-30');", false);
             File.AppendAllText(Path.Combine(virtualDb, "Compax3.ini"), "[OLDER]\nMARK=1\n");
@@ -321,7 +325,7 @@ namespace C3SystemInfo.Tests
         [InlineData("1", true)]
         [InlineData("2", false)]
         [InlineData("yes", false)]
-        [InlineData(null, false)]
+        [InlineData(null, true)]
         public void IniRdBool_OnlyOneIsTrue(string stored, bool expected)
         {
             Core.Initialize(null);
