@@ -337,10 +337,12 @@ namespace CALBEREL
                         }
                     }
                 }
+                r.Close();
             }
             catch
             {
             }
+            cmd.Dispose();
 
             if (s == string.Empty)
             {
@@ -1159,6 +1161,7 @@ namespace CALBEREL
                 GEAR_Type = "";
                 GEAR_TypeID = -1;
             }
+            if (key != null) key.Close();
             // Properties that read ETH_OrderCode see the restored code until the wizard rebuilds
             // it.
             ETH_OrderCode = ETH_OrderCodeInput;
@@ -1305,10 +1308,12 @@ namespace CALBEREL
                     key.SetValue("ETHSTROKEMIN", INT_DB_Read(r, "STROKEMIN", "0"));
                     key.SetValue("ETHSTROKEMAX", INT_DB_Read(r, "STROKEMAX", "0"));
                 }
+                r.Close();
             }
             catch
             {
             }
+            cmd.Dispose();
         }
 
         /// <summary>
@@ -1337,10 +1342,12 @@ namespace CALBEREL
                     key.SetValue("GearMaxSpeed", INT_DB_Read(r, "MAXSPEED", "1000"));
                     key.SetValue("GearInertia", INT_DB_Read(r, "INERTIA", "1"));
                 }
+                r.Close();
             }
             catch
             {
             }
+            cmd.Dispose();
         }
 
         #endregion
@@ -2260,7 +2267,7 @@ namespace CALBEREL
                     if (MessageBox.Show(txt, cap, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No) again = false;
                 }
             } while (again);
-
+            dlg.Dispose();
 
             return iHub;
         }

@@ -190,6 +190,7 @@ public class CalberelTests : IDisposable
         Start(9004);
         Configure("ETH032", "M05", "A", "1", "P1A", "A", "C", "0100", "A");
         Click("btnNext");
+        Assert.False(Gear.lblHint.Visible);             // inline, 100 mm: no hint
         var types = Gear.cbxGEARTYPE;
         Assert.Equal(new[] { "No gear", "Customer gear", "G2060 planetary gear" }, types.Items.Cast<string>());
 
@@ -215,8 +216,11 @@ public class CalberelTests : IDisposable
 
         Click("btnBack");
         Pick(Eth.cbx5, "P1G");
+        Pick(Eth.cbx9, "0200");
         Click("btnNext");
         Assert.Equal(new[] { "No gear", "Customer gear", "G1003 belt gear" }, types.Items.Cast<string>());
+        Assert.True(Gear.lblHint.Visible);              // the long-stroke hint is shown
+        Assert.StartsWith("Long stroke", Gear.lblHint.Text);
     }
 
     [Fact]
