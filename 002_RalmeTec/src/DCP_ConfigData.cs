@@ -249,7 +249,8 @@ namespace RalmeTec
             //
             WrIntValuetoC3MGR(2020, ref SetValid);
             //
-            Core.c3.IPC_WrCFGIntValue(3800, newRunMode);
+            if (!Core.c3.IPC_WrCFGIntValue(3800, newRunMode))
+                SetValid = false;
             WrIntValuetoC3MGR(3801, ref SetValid);
             WrIntValuetoC3MGR(3802, ref SetValid);
             //
@@ -506,7 +507,7 @@ namespace RalmeTec
                     return false;
             }
             //
-            ConfigValidPageID = 3;
+            ConfigValidPageID = 5;
             if (!Check_IROOM(3850))
                 return false;
             if (!Check_IROOM(3852))
@@ -589,8 +590,9 @@ namespace RalmeTec
             // so a sign or thousands separator throws, and the string SetIroom then returns false.
             invalue = invalue.Replace(",", ".");
             double dval = double.Parse(invalue, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
-            // The cast truncates toward zero: "1.2345" gives 1234, not 1235.
-            return (int)(dval * 1000.0);
+            // Rounded to the nearest thousandth, so "1.001", just under 1001 as a double times
+            // 1000, gives 1001; a fourth decimal is rounded away.
+            return (int)Math.Round(dval * 1000.0);
         }
         //
         public bool IsConstantPump

@@ -104,6 +104,8 @@ namespace RalmeTec
                 GUI_AddWizardPage(wz03RunMode);
                 GUI_AddWizardPage(wz04AIxConfig);
                 GUI_AddWizardPage(wz06BrakingResistor);
+                GUI_AddWizardPage(wz07SetpointInput);
+                GUI_AddWizardPage(wz08MotionControl);
                 int txx = Data.Txx;
                 GUI_AddWizardPage(wz09Limits);
                 // The recipe table page is added only when Txx is 70 or more. Below that it gets
@@ -592,12 +594,19 @@ namespace RalmeTec
             {
                 wz06BrakingResistor.cbxBRMode.SelectedIndex = 1;
             }
-            // Any stored ID above 100 selects index 2, the first specific entry, whichever of
-            // those IDs was actually stored. If the power string added no entry, index 2 does not
-            // exist and the assignment throws.
+            // A stored ID above 100 selects the specific entry with that ID; an ID not in the
+            // list selects index 2, the first specific entry. If the power string added no entry,
+            // index 2 does not exist and the assignment throws.
             if (brmode > 100)
             {
                 wz06BrakingResistor.cbxBRMode.SelectedIndex = 2;
+                for (int i = 2; i < wz06BrakingResistor.cbxBRMode.Items.Count; i++)
+                {
+                    if (((BrakeResistor)wz06BrakingResistor.cbxBRMode.Items[i]).ID == brmode)
+                    {
+                        wz06BrakingResistor.cbxBRMode.SelectedIndex = i;
+                    }
+                }
             }
 
             wz06BrakingResistor.lblBRwid.Text = Core.DB_GetGuiStr(1220);
@@ -643,8 +652,8 @@ namespace RalmeTec
             {
                 wz07SetpointInput.cbxSPI.Items.Add(Core.DB_GetGuiStr(3100 + i));  
             }
-            // Iroom 3805 is used as the combo index here, yet GUI_Setpoint_Changed also shows it
-            // as the INmin value. A value above 2 throws, with no fallback.
+            // Iroom 3805 holds the combo index; the range values follow in 3806-3809. A value
+            // above 2 throws, with no fallback.
             wz07SetpointInput.cbxSPI.SelectedIndex = data.Iroom(3805);
 
             GUI_Setpoint_Changed();
@@ -671,10 +680,10 @@ namespace RalmeTec
             }
             else
             {
-                wz07SetpointInput.edtINmin.Text = data.IroomStr(3805);
-                wz07SetpointInput.edtINmax.Text = data.IroomStr(3806);
-                wz07SetpointInput.edtOUTmin.Text = data.IroomStr(3807);
-                wz07SetpointInput.edtOUTmax.Text = data.IroomStr(3808);
+                wz07SetpointInput.edtINmin.Text = data.IroomStr(3806);
+                wz07SetpointInput.edtINmax.Text = data.IroomStr(3807);
+                wz07SetpointInput.edtOUTmin.Text = data.IroomStr(3808);
+                wz07SetpointInput.edtOUTmax.Text = data.IroomStr(3809);
             }
             // The input and output labels follow the selection: index n reads GUI strings 3130+n
             // and 3140+n.

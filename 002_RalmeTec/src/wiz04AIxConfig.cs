@@ -41,6 +41,7 @@ namespace RalmeTec {
 
     private void wiz04AIxConfig_Load(object sender, EventArgs e) {
       SetInitializedFlag();
+      GUI_ShowConnector();
     }
 
     private void GUI_InterfaceChanged(int no) {
@@ -50,7 +51,7 @@ namespace RalmeTec {
 
     private void GUI_ShowConnector() {
       // Layout and colouring are skipped until Load has set the initialized flag, because
-      // SizeChanged and SelectedIndexChanged can fire before that.
+      // SizeChanged and SelectedIndexChanged can fire before that; Load then lays out the pins.
       if (!IsInitialized) return;
       // Pins sit in two columns inside a 5-pixel margin on each side; the height is split into 20
       // rows. Example: a 104x457 panel gives w = 47, h = 22.

@@ -47,6 +47,7 @@ namespace RalmeTec
             this.edtINmin.Name = "edtINmin";
             this.edtINmin.Size = new System.Drawing.Size(80, 20);
             this.edtINmin.TabIndex = 1;
+            this.edtINmin.Leave += new System.EventHandler(this.edtINmin_Leave);
             // 
             // edtINmax
             // 
@@ -54,6 +55,7 @@ namespace RalmeTec
             this.edtINmax.Name = "edtINmax";
             this.edtINmax.Size = new System.Drawing.Size(80, 20);
             this.edtINmax.TabIndex = 2;
+            this.edtINmax.Leave += new System.EventHandler(this.edtINmax_Leave);
             // 
             // lblOutput
             // 
@@ -67,6 +69,7 @@ namespace RalmeTec
             this.edtOUTmin.Name = "edtOUTmin";
             this.edtOUTmin.Size = new System.Drawing.Size(80, 20);
             this.edtOUTmin.TabIndex = 3;
+            this.edtOUTmin.Leave += new System.EventHandler(this.edtOUTmin_Leave);
             // 
             // edtOUTmax
             // 
@@ -74,6 +77,7 @@ namespace RalmeTec
             this.edtOUTmax.Name = "edtOUTmax";
             this.edtOUTmax.Size = new System.Drawing.Size(80, 20);
             this.edtOUTmax.TabIndex = 4;
+            this.edtOUTmax.Leave += new System.EventHandler(this.edtOUTmax_Leave);
             // 
             // wiz07SetpointInput
             // 

@@ -114,8 +114,8 @@ namespace RalmeTec.Tests
         // ---- jobs ----------------------------------------------------------------------------
 
         [Theory]
-        [InlineData("C3S025V2F10I20T20M21", new[] { "Run mode", "Sensors", "Braking resistor", "Limits" })]
-        [InlineData("C3S025V2F10I20T70M21", new[] { "Run mode", "Sensors", "Braking resistor", "Limits", "Recipe table" })]
+        [InlineData("C3S025V2F10I20T20M21", new[] { "Run mode", "Sensors", "Braking resistor", "Setpoint input", "Motion control", "Limits" })]
+        [InlineData("C3S025V2F10I20T70M21", new[] { "Run mode", "Sensors", "Braking resistor", "Setpoint input", "Motion control", "Limits", "Recipe table" })]
         public void J1_ConfigMode_BuildsTreeAndCaption(string type, string[] nodes)
         {
             Set("CFG", "10", type);
@@ -184,6 +184,11 @@ namespace RalmeTec.Tests
             Assert.Equal("Sensor 1 input [mA]", p.lblDS1Sensor.Text);
             Assert.Contains("Pump: P016C", p.lbxInfo.Items.Cast<string>());
             Assert.Contains("Theoretical flow: 4 [l/min]", p.lbxInfo.Items.Cast<string>());
+            // a page that loads at its own size, with no resize after Load, still lays out its pins
+            var q = new wiz04AIxConfig("Sensors") { Parent = f };
+            Application.DoEvents();
+            var x20 = (Label[])typeof(wiz04AIxConfig).GetField("X20", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(q);
+            Assert.NotEqual(x20[1].Top, x20[3].Top);
         }
 
         [Theory]
@@ -210,10 +215,20 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
+        public void J4_BrakingResistor_StoredSpecificEntryIsSelected()
+        {
+            Set("CFG", "10", "C3S150V4F10I20T20M21");
+            Set("CFG", "212", "110");
+            Start();
+            Assert.Equal(110, ((BrakeResistor)Cfg.wz06BrakingResistor.cbxBRMode.SelectedItem).ID);
+            Assert.Equal(110, Data.Iroom(212));
+        }
+
+        [Fact]
         public void J5_LimitsGrid()
         {
             Start();
-            Cfg.GUI_SelectWizardPage(3);
+            Cfg.GUI_SelectWizardPage(5);
             var g = Cfg.wz09Limits.grid;
             Assert.Equal(17, g.Rows.Count);
             Assert.Equal("Max. speed [rpm]", g.Rows[0].Cells[0].Value);
@@ -242,7 +257,7 @@ namespace RalmeTec.Tests
         {
             Set("CFG", "10", "C3S025V2F10I20T70M21");
             var f = Start();
-            Cfg.GUI_SelectWizardPage(4);
+            Cfg.GUI_SelectWizardPage(6);
             var p = Cfg.wz10ReceiptTable;
             var rows = (List<RTrow>)p.grid.DataSource;
             Assert.Equal(10, p.grid.ColumnCount);
@@ -288,7 +303,7 @@ namespace RalmeTec.Tests
         {
             var f = Start();
             Cfg.wz03RunMode.cbxRunMode.SelectedIndex = 0;
-            Cfg.GUI_SelectWizardPage(3);
+            Cfg.GUI_SelectWizardPage(5);
             var box = WithMessageBoxes(() => f.btnNext.PerformClick());
             Assert.Equal(new[] { "Error: 10001|No run mode chosen" + Environment.NewLine }, box);
             Assert.Equal(0, f.tvWiz.SelectedNode.Index);
@@ -303,7 +318,7 @@ namespace RalmeTec.Tests
             var f = Start();
             Cfg.wz03RunMode.cbxRunMode.SelectedIndex = 3;
             Data.SetIroom(3850, 2800);
-            Cfg.GUI_SelectWizardPage(3);
+            Cfg.GUI_SelectWizardPage(5);
             Assert.Empty(WithMessageBoxes(() => f.btnNext.PerformClick()));
             Assert.True(f.IsDisposed);
             Assert.Equal("3", Get("CFG", "3800"));
@@ -380,9 +395,35 @@ namespace RalmeTec.Tests
             Set("CFG", "10", "C3S025V2F10I20T30M21");
             if (force) File.WriteAllText(Path.Combine(dir, "Compax3.ini"), "[DEBUG]\nFORCEDCP=1\n");
             var f = Start();
-            Assert.Equal(valid ? 4 : 0, f.tvWiz.Nodes.Count);
+            Assert.Equal(valid ? 6 : 0, f.tvWiz.Nodes.Count);
             Assert.Equal(valid, f.btnNext.Visible);
             Assert.Equal(force, f.Text.EndsWith("C3S025V2F10I20T30M21  DEBUG FORCE DCP MODE !!!"));
+        }
+
+        [Fact]
+        public void J11_SetpointAndMotionControl_ReachedEditedAndWritten()
+        {
+            Set("CFG", "3805", "1");
+            Set("CFG", "3806", "1500");
+            var f = Start();
+            for (int i = 0; i < 3; i++) f.btnNext.PerformClick();
+            Assert.Equal("Setpoint input - DCP-016-C-230-PB-01", f.lblWizardHint.Text);
+            // 3805 is the interface index; INmin, INmax, OUTmin, OUTmax are 3806-3809
+            var p = Cfg.wz07SetpointInput;
+            Assert.Equal((1.5).ToString("F3"), p.edtINmin.Text);
+            p.cbxSPI.SelectedIndex = 2;
+            Assert.Equal((1.5).ToString("F3"), p.edtINmin.Text);
+            p.edtOUTmax.Text = "8";
+            Call(p, "edtOUTmax_Leave", p.edtOUTmax, EventArgs.Empty);
+            f.btnNext.PerformClick();
+            Assert.Equal("Motion control - DCP-016-C-230-PB-01", f.lblWizardHint.Text);
+            Assert.Equal("Motion parameter 1", Cfg.wz08MotionControl.grid.Rows[0].Cells[0].Value);
+            f.btnNext.PerformClick();
+            Assert.Empty(WithMessageBoxes(() => f.btnNext.PerformClick()));
+            Assert.True(f.IsDisposed);
+            Assert.Equal("2", Get("CFG", "3805"));
+            Assert.Equal("1500", Get("CFG", "3806"));
+            Assert.Equal("8000", Get("CFG", "3809"));
         }
 
         // ---- rules ---------------------------------------------------------------------------
@@ -411,6 +452,7 @@ namespace RalmeTec.Tests
         [InlineData(3801, "1.5", true, 1500, "1.500")]
         [InlineData(3812, "2,25", true, 2250, "2.250")]
         [InlineData(3872, "1.2345", true, 1234, "1.234")]
+        [InlineData(3812, "1.001", true, 1001, "1.001")]
         [InlineData(3856, "80", true, 80, "80")]
         [InlineData(3850, "2.5", false, -1, "-1")]
         [InlineData(3811, "-1", false, -1, "-0.001")]
@@ -429,8 +471,8 @@ namespace RalmeTec.Tests
         [InlineData(1, 3812, 20000, 10011, 1)]
         [InlineData(2, 3824, 300000, 10200, 1)]
         [InlineData(3, 3830, 0, 10030, 1)]
-        [InlineData(1, 3850, 5000, 10100, 3)]
-        [InlineData(1, 3859, 300000, 10200, 3)]
+        [InlineData(1, 3850, 5000, 10100, 5)]
+        [InlineData(1, 3859, 300000, 10200, 5)]
         [InlineData(4, 3801, 99000, 10100, 0)]
         [InlineData(1, 3872, 290000, 0, 0)]
         public void ConfigIsValid_CodesAndPages(int mode, int reg, int value, int code, int page)
