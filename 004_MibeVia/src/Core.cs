@@ -380,9 +380,9 @@ namespace MibeVia
         {
             OleDbCommand cmd = mdbFBWIZ.CreateCommand();
             cmd.CommandText = sqlstr.ToString();
-            // The reader from this command is never read or closed; it is used here only to
-            // execute the statement.
-            cmd.ExecuteReader();
+            // The reader from this command is never read; it is used here only to execute the
+            // statement and is closed at once.
+            cmd.ExecuteReader().Close();
         }
 
         public static OleDbDataReader MDB_DokuGetReader(string sql)
@@ -440,9 +440,9 @@ namespace MibeVia
                     retval.CANBusNo = " ";
                 }
                 retval.Flags = flags;
-                // CANBusNo was forced to at least one character above, so this test is always true
-                // once a row was read; every described object gets its fields filled.
-                if(retval.PDSIGNO > 0 || retval.CANBusNo.Length > 0) // only if BUS-Configured
+                // CANBusNo was forced to at least one character above, so the test trims it; an
+                // object with neither a signal nor a CAN number keeps no fields and is left out.
+                if(retval.PDSIGNO > 0 || retval.CANBusNo.Trim().Length > 0) // only if BUS-Configured
                 {
                     retval.Key = INT_Parse(r["Key"], 0);
                     retval.Description = r["Beschreibung"].ToString();
@@ -592,10 +592,14 @@ namespace MibeVia
             lb.Items.Add("Source DB: " + dbsource.ToString());
             lb.Items.Add("Target DB: " + DB_GetFBWIZpath());
             lb.Items.Add("");
-            lb.Items.Add("Lösche  Mapping Tabelle in Target-Datenbank");
-            // The mapping table is emptied before the source database is opened, so if the source
-            // cannot be opened the method returns with MAPPINGOBJS already empty and no change log
+            // The source database is opened before the mapping table is emptied, so if the source
+            // cannot be opened the method returns with MAPPINGOBJS unchanged and no change log
             // entry written.
+            if(!DB_OpenDokudb(dbsource))
+            {
+                return;
+            }
+            lb.Items.Add("Lösche  Mapping Tabelle in Target-Datenbank");
             DB_FBWIZ_DoSQLCommand("delete from MAPPINGOBJS");   // clear existing mapping database
 
             lb.Items.Add("");
@@ -604,10 +608,6 @@ namespace MibeVia
             int flags;
             System.Diagnostics.Stopwatch s = new Stopwatch();
             s.Start();
-            if(!DB_OpenDokudb(dbsource))
-            {
-                return;
-            }
             OleDbDataReader r = MDB_DokuGetReader("select * from Objektliste order by Objekt_id");
             PDobjInterface pd;
             int i;
@@ -642,6 +642,7 @@ namespace MibeVia
                 }
             }
             r.Close();
+            mdbDokuSource.Close();
             lb.BackColor = Color.White;
             s.Stop();
             lb.Items.Add("");
@@ -780,6 +781,7 @@ namespace MibeVia
             lb.Items.Add("");
 
             OleDbDataReader reader = DB_GetReader(string.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX"));
+            if(reader == null) return;   // database not open: the list stays empty
             MappingObj m;
             while(reader.Read())
             {
@@ -802,6 +804,7 @@ namespace MibeVia
             lb.Items.Add("");
 
             OleDbDataReader reader = DB_GetReader(string.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX"));
+            if(reader == null) return;   // database not open: the list stays empty
             MappingObj m;
             while(reader.Read())
             {

@@ -361,11 +361,12 @@ namespace MibeVia
         {
             if (idxsidx < 1000) return new MappingObj();
 
-            OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE IDXSIDX = {0}", idxsidx));
-
-            if (r.Read())
+            using (OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE IDXSIDX = {0}", idxsidx)))
             {
-                return DB_GetMappingObj(r);
+                if (r.Read())
+                {
+                    return DB_GetMappingObj(r);
+                }
             }
 
             return new MappingObj();
@@ -392,8 +393,7 @@ namespace MibeVia
 
             Graphics gg = pnl.CreateGraphics();
 
-            // The Graphics object is disposed below, but the brush is not.
-            gg.FillRectangle(new SolidBrush(Core.colSeldelioGold), new Rectangle(2, 1, PW, h));
+            using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) gg.FillRectangle(br, new Rectangle(2, 1, PW, h));
 
             for (int l = 0; l <= 15; l++)
             {
@@ -409,14 +409,14 @@ namespace MibeVia
             Pen gr = new Pen(Color.Black);
             int l;
 
-            // Layout comes from the clip rectangle, not the control size, so a partial repaint
-            // scales the grid to the clipped area.
-            int w = (e.ClipRectangle.Width - 6) / 16;
-            int h = (e.ClipRectangle.Height - 6);
+            // Layout comes from the panel's client area, not the clip rectangle, so a partial
+            // repaint keeps the grid's scale.
+            int w = (Core.fmain.pnlP2.ClientSize.Width - 6) / 16;
+            int h = (Core.fmain.pnlP2.ClientSize.Height - 6);
 
             gr.Width = 3;
 
-            e.Graphics.FillRectangle(new SolidBrush(Core.colSeldelioGold), new Rectangle(2, 1, w * PadWords, h));
+            using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) e.Graphics.FillRectangle(br, new Rectangle(2, 1, w * PadWords, h));
 
             for (l = 0; l <= 15; l++)
             {
@@ -431,12 +431,12 @@ namespace MibeVia
             Pen gr = new Pen(Color.Black);
             int l;
 
-            int w = (e.ClipRectangle.Width - 6) / 16;
-            int h = (e.ClipRectangle.Height - 6);
+            int w = (Core.fmain.pnlP3.ClientSize.Width - 6) / 16;
+            int h = (Core.fmain.pnlP3.ClientSize.Height - 6);
 
             gr.Width = 3;
 
-            e.Graphics.FillRectangle(new SolidBrush(Core.colSeldelioGold), new Rectangle(2, 1, w * PedWords, h));
+            using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) e.Graphics.FillRectangle(br, new Rectangle(2, 1, w * PedWords, h));
 
 
             for (l = 0; l <= 15; l++)
@@ -882,6 +882,7 @@ namespace MibeVia
             MappingObj m;
 
             OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME"));
+            if (r == null) return;   // database not open: the tree stays empty
 
             if (DeviceFilterEnabled)
                 while (r.Read())
@@ -913,6 +914,7 @@ namespace MibeVia
                         title.Nodes.Add(GUI_Ixx_PxDname(m)).Tag = m;
                     }
                 }
+            r.Close();
         }
 
         private static void GUI_I20_SelectPxD(int selindex, bool isPAD)
@@ -1107,9 +1109,9 @@ namespace MibeVia
             if (Core.c3.IPC_WrCFGIntValue(start, MODBUS_L))
             {
                 start += 10;
-                Core.c3.IPC_WrCFGIntValue(start, MODBUS_I);
+                if (!Core.c3.IPC_WrCFGIntValue(start, MODBUS_I)) Set_SaveSettingsError();
                 start += 10;
-                Core.c3.IPC_WrCFGIntValue(start, m.PdSigNo);
+                if (!Core.c3.IPC_WrCFGIntValue(start, m.PdSigNo)) Set_SaveSettingsError();
             }
             else
             {
@@ -1364,11 +1366,12 @@ namespace MibeVia
             if (ped) start += 40;
 
             // The signal number goes 20 above the slot, at 4651..4666 or 4691..4706. That matches
-            // the ranges cleared in GUI_ResetFBSettings. Only the first write decides the result.
+            // the ranges cleared in GUI_ResetFBSettings. Only the first write decides the result; a
+            // failed signal write sets the save error.
             if (Core.c3.IPC_WrCFGIntValue(start, m.IdxSidx))
             {
                 start += 20;
-                Core.c3.IPC_WrCFGIntValue(start, m.PdSigNo);
+                if (!Core.c3.IPC_WrCFGIntValue(start, m.PdSigNo)) Set_SaveSettingsError();
             }
             else
             {

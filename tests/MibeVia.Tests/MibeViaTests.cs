@@ -355,8 +355,11 @@ namespace MibeVia.Tests
         public void J11_Import_RebuildsMappingObjectsListsAndCopies()
         {
             Environment.CurrentDirectory = dir;
-            Sqlite(Path.Combine(dir, @"l:\PUBLIC\Compax3\objektDB\c3_beschreibung_3.mdb"), File.ReadAllText(Path.Combine(Root, "stubs/objektDB/c3_beschreibung_3.sql")));
             Start();
+            // without the source database the import stops and the mapping table keeps its rows
+            Click(new frmImport(), "btnImportPDOBJ_Click");
+            Assert.Equal("13", Sqlite(db, "SELECT COUNT(*) FROM MAPPINGOBJS;"));
+            Sqlite(Path.Combine(dir, @"l:\PUBLIC\Compax3\objektDB\c3_beschreibung_3.mdb"), File.ReadAllText(Path.Combine(Root, "stubs/objektDB/c3_beschreibung_3.sql")));
             string[] import = null, i20t20 = null, all = null;
             string clip = null;
             onDialog = d =>
@@ -375,7 +378,7 @@ namespace MibeVia.Tests
                 d.Close();
             };
             Click(f, "btnImport_Click");
-            Assert.StartsWith("Anzahl Objekte: 14 ", import.Last());
+            Assert.StartsWith("Anzahl Objekte: 13 ", import.Last());
             Assert.Contains(" 1800.10  PD  14 I16   Limit driver's current I20T11;", import);
             Assert.Equal(13, i20t20.Length);
             Assert.Equal(" 680.1   PD 110 PED Actual flow", i20t20[2]);
@@ -383,10 +386,29 @@ namespace MibeVia.Tests
             Assert.StartsWith("List of all mapping objects (pdsigno > 0) " + DateTime.Now.ToShortDateString(), all[0]);
             Assert.Contains("1800.10  PD  14 PAD Limit driver's current I20T11; // ", all);
             Assert.Equal(string.Join("\n", all) + "\n", clip);
-            Assert.Equal("14", Sqlite(db, "SELECT COUNT(*) FROM MAPPINGOBJS;"));
+            Assert.Equal("13", Sqlite(db, "SELECT COUNT(*) FROM MAPPINGOBJS;"));
             Assert.Equal("Limit driver's current|I16|1|2|10|14| |2|I20T11;", Sqlite(db, "SELECT ONAME, OTYPE, WORDS, DSPWORDS, FLAGS, PDSIGNO, CANBusNo, DSPTYPE, IXXTXX FROM MAPPINGOBJS WHERE IDXSIDX = 1800010;"));
-            Assert.Equal("10|I20T20;|0", Sqlite(db, "SELECT PDSIGNO, IXXTXX, (SELECT PDSIGNO FROM MAPPINGOBJS WHERE IDXSIDX = 900001) FROM MAPPINGOBJS WHERE IDXSIDX = 2200001;"));
-            Assert.Equal("Import PDobj from object description database|Count objects: 14", Sqlite(db, "SELECT REM1, REM2 FROM CHANGELOG ORDER BY ID DESC LIMIT 1;"));
+            // an object with neither a signal (300 is out of range) nor a CAN number is left out
+            Assert.Equal("10|I20T20;|", Sqlite(db, "SELECT PDSIGNO, IXXTXX, (SELECT PDSIGNO FROM MAPPINGOBJS WHERE IDXSIDX = 900001) FROM MAPPINGOBJS WHERE IDXSIDX = 2200001;"));
+            Assert.Equal("Import PDobj from object description database|Count objects: 13", Sqlite(db, "SELECT REM1, REM2 FROM CHANGELOG ORDER BY ID DESC LIMIT 1;"));
+        }
+
+        [Fact]
+        public void J11_NoDatabase_ListsAndDialogStayEmpty()
+        {
+            File.Delete(db);
+            SetIni("CFG", "10", "C3S025V2F10I20T11M21");
+            foreach (string k in new[] { "501", "502", "503", "531", "532", "533" }) SetIni("CFG", k, null);
+            Start();
+            string tree = null;
+            DoubleClick(f.lvP2, 0, d => { tree = Tree(d); d.Close(); });
+            Assert.Equal("", tree);
+            var imp = new frmImport();
+            foreach (string b in new[] { "btnListI20T20_Click", "btnListAll_Click" })
+            {
+                Click(imp, b);
+                Assert.Equal(2, imp.listBox1.Items.Count);
+            }
         }
 
         [Theory]
