@@ -1,4 +1,4 @@
--- Example object description database, the import source of the fieldbus wizard (004_MibeVia),
+-- Example object description database, the import source of the fieldbus wizard (MibeVia),
 -- which it opens at the fixed relative path l:\PUBLIC\Compax3\objektDB\c3_beschreibung_3.mdb.
 -- FLAGS 2 = PLC --> C3, 8 = process data object (only these are imported).
 CREATE TABLE Objektliste (Objekt_Id INT PRIMARY KEY, Objekt_Name TEXT NOT NULL, FLAGS INT NOT NULL, DSP_TYPE INT, BUS_TYPE1 INT, "INDEX" INT, SUBINDEX INT);

@@ -34,7 +34,7 @@ namespace MibeVia.Tests
             dir = Path.Combine(Path.GetTempPath(), "p004_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "DB"));
             db = Path.Combine(dir, "DB", "CPX3_FBWIZ.MDB");
-            Sqlite(db, File.ReadAllText(Path.Combine(Root, "004_MibeVia/DB/CPX3_FBWIZ.sql")));
+            Sqlite(db, File.ReadAllText(Path.Combine(Root, "MibeVia/DB/CPX3_FBWIZ.sql")));
             prj = Path.Combine(dir, "prj.ini");
             File.Copy(Path.Combine(Root, "stubs/C3_Communication/C3Project.ini"), prj);
             SetIni("SYSTEM", "11", Path.Combine(dir, "DB"));
@@ -54,7 +54,7 @@ namespace MibeVia.Tests
         static string FindRoot()
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(d, "004_MibeVia"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            while (!Directory.Exists(Path.Combine(d, "MibeVia"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
             return d;
         }
 

@@ -24,7 +24,7 @@ namespace RalmeTec.Tests
         static string FindRoot()
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "002_RalmeTec", "RalmeTec.csproj"))) d = Path.GetDirectoryName(d);
+            while (!File.Exists(Path.Combine(d, "RalmeTec", "RalmeTec.csproj"))) d = Path.GetDirectoryName(d);
             return d;
         }
 
@@ -33,7 +33,7 @@ namespace RalmeTec.Tests
             Directory.CreateDirectory(dir);
             // The drive manager's database folder ([SYSTEM] 11) is the temp folder: the DCP
             // database built from the shipped SQL and Compax3.ini lie there.
-            var p = Process.Start(new ProcessStartInfo("sh", string.Format("-c \"sqlite3 '{0}/CPX3_DCP.MDB' < '{1}'\"", dir, Path.Combine(Root, "002_RalmeTec", "DB", "CPX3_DCP.sql"))) { UseShellExecute = false });
+            var p = Process.Start(new ProcessStartInfo("sh", string.Format("-c \"sqlite3 '{0}/CPX3_DCP.MDB' < '{1}'\"", dir, Path.Combine(Root, "RalmeTec", "DB", "CPX3_DCP.sql"))) { UseShellExecute = false });
             p.WaitForExit();
             prj = Path.Combine(dir, "prj.ini");
             string ini = File.ReadAllText(Path.Combine(Root, "stubs", "C3_Communication", "C3Project.ini"));

@@ -1,4 +1,4 @@
--- Database of the DCP configuration wizard (002_RalmeTec), built to CPX3_DCP.MDB.
+-- Database of the DCP configuration wizard (RalmeTec), built to CPX3_DCP.MDB.
 CREATE TABLE DCPGUISTR (ID INT PRIMARY KEY, GER TEXT, ENG TEXT);
 CREATE TABLE DCPERRORSTR (ID INT PRIMARY KEY, GER TEXT, ENG TEXT);
 INSERT INTO DCPGUISTR VALUES
