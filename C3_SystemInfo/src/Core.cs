@@ -203,13 +203,12 @@ namespace C3_SystemInfo
         {
             int strsize = 250;
             var result = new byte[strsize];
-            int len = GetPrivateProfileString(section, key, defaultvalue, result, 250, INI_FilePath);
+            int len = GetPrivateProfileString(section, key, defaultvalue, result, strsize, INI_FilePath);
             if (len < 1)
             {
                 return defaultvalue.ToString();
             }
-            string res = Encoding.Default.GetString(result, 0, len);
-            return res;
+            return Encoding.Default.GetString(result, 0, len);
         }
 
         public static string INI_RdWinIniStr(string section, string key, string defaultvalue)
@@ -235,8 +234,7 @@ namespace C3_SystemInfo
         public static int INI_RdInt(string section, string key, int defaultvalue)
         {
             string s = INI_RdStr(section, key, defaultvalue.ToString());
-            int v = int.Parse(s);
-            return v;
+            return int.Parse(s);
         }
 
         /// <summary>
@@ -360,12 +358,6 @@ namespace C3_SystemInfo
         public static string NET_AssemblyVersion()
         {
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-
-            int major = version.Major;
-            int minor = version.Minor;
-            int build = version.Build;
-            int revision = version.Revision; // This would typically be your build number.
-
             return version.ToString();
         }
 
@@ -528,8 +520,6 @@ namespace C3_SystemInfo
                 // "Name"="S7"
                 // "Version"="1c0"
                 // "OrderNumber"="Virtual_PLC"
-
-                var strreg = new StringBuilder();
 
                 // The verbatim string keeps the doubled backslashes, which the registry treats as
                 // empty path segments. Any failure, including a missing key or a target lacking
@@ -897,10 +887,9 @@ namespace C3_SystemInfo
         public static string DateTimeNowStr()
         {
             DateTime dtn = DateTime.Now;
-            string datenow = dtn.Year.ToString("D4") +
-                             dtn.Month.ToString("D2") + dtn.Day.ToString("D2") + dtn.Hour.ToString("D2") +
-                             dtn.Minute.ToString("D2") + dtn.Second.ToString("D2");
-            return datenow;
+            return dtn.Year.ToString("D4") +
+                   dtn.Month.ToString("D2") + dtn.Day.ToString("D2") + dtn.Hour.ToString("D2") +
+                   dtn.Minute.ToString("D2") + dtn.Second.ToString("D2");
         }
 
         public static string FILE_GetVersionInfo(string filepath)
@@ -1214,8 +1203,7 @@ namespace C3_SystemInfo
 
         public static string HW_GetProcessorName()
         {
-            string s = REG_Rd_HKLM_System(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0", "ProcessorNameString");
-            return s;
+            return REG_Rd_HKLM_System(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0", "ProcessorNameString");
         }
 
         /// <summary>
