@@ -969,13 +969,12 @@ namespace C3_SystemInfo
         }
 
         /// <summary>
-        /// The parameters are passed on as text and then caption, in that order. Only Yes returns
-        /// true, so both No and Cancel count as refusal.
+        /// Only Yes returns true, so both No and Cancel count as refusal.
         /// </summary>
-        public static bool GUI_Confirmation(string label, string text)
+        public static bool GUI_Confirmation(string text, string caption)
         {
             // must be "Yes" confirmed, all otgher return false, e.g. many actions should be canceled also
-            DialogResult dr = MessageBox.Show(null, label, text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+            DialogResult dr = MessageBox.Show(null, text, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
             return dr == DialogResult.Yes;
         }
 
@@ -1089,8 +1088,6 @@ namespace C3_SystemInfo
                         @"Do you want to copy Customer databases, templates and settings{0}from   {1}{0}to   {2} (Your release folder){0}",
                         Environment.NewLine, sourceDbFolder, target);
 
-                // The arguments are passed as (text, label) to match GUI_Confirmation's parameter
-                // use.
                 if (!GUI_Confirmation(text, label))
                 {
                     return false;
