@@ -379,10 +379,10 @@ namespace C3_SystemInfo
 
         public static string REG_Rd_EMD_COMMON(string value)
         {
-            var o = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\Seldelio Fennotor GmbH\EMD COMMON", value, null);
-            if (o != null)
+            var regvalue = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\Seldelio Fennotor GmbH\EMD COMMON", value, null);
+            if (regvalue != null)
             {
-                return o;
+                return regvalue;
             }
             else
             {
@@ -506,7 +506,7 @@ namespace C3_SystemInfo
 
         public static List<string> REG_CODESYS_RdTargets()
         {
-            var s = new List<string>();
+            var targets = new List<string>();
 
             try
             {
@@ -531,16 +531,16 @@ namespace C3_SystemInfo
 
                 foreach ( var key in tkey.GetSubKeyNames())
                 {
-                    RegistryKey key64 = tkey.OpenSubKey(key);
+                    RegistryKey targetkey = tkey.OpenSubKey(key);
 
                     // Each entry reads as "key;Vendor;Name;Version;", for example
                     // "1000;Siemens;S7;1c0;".
                     string line = key + ";";
-                    line = line + key64.GetValue("Vendor").ToString() + ";";
-                    line = line + key64.GetValue("Name").ToString() + ";";
-                    line = line + key64.GetValue("Version").ToString() + ";";
-                    s.Add(line);
-                    key64.Close();
+                    line = line + targetkey.GetValue("Vendor").ToString() + ";";
+                    line = line + targetkey.GetValue("Name").ToString() + ";";
+                    line = line + targetkey.GetValue("Version").ToString() + ";";
+                    targets.Add(line);
+                    targetkey.Close();
                 }
                 tkey.Close();
             }
@@ -549,7 +549,7 @@ namespace C3_SystemInfo
             }
 
 
-            return s;
+            return targets;
         }
 
         /// <summary>
@@ -1209,53 +1209,53 @@ namespace C3_SystemInfo
         /// </summary>
         public static ulong HW_GetMemoryInfo(MemoryInfo mi, MemorySize msize)
         {
-            var ComputerInfo = new ComputerInfo();
+            var computerInfo = new ComputerInfo();
 
-            ulong totmem = 0;
+            ulong bytes = 0;
             if (mi == MemoryInfo.AvailPhysMemory)
             {
-                totmem = ComputerInfo.AvailablePhysicalMemory;
+                bytes = computerInfo.AvailablePhysicalMemory;
             }
 
             if (mi == MemoryInfo.TotalPhysMemory)
             {
-                totmem = ComputerInfo.TotalPhysicalMemory;
+                bytes = computerInfo.TotalPhysicalMemory;
             }
 
             if (mi == MemoryInfo.AvailVirtMemory)
             {
-                totmem = ComputerInfo.AvailableVirtualMemory;
+                bytes = computerInfo.AvailableVirtualMemory;
             }
 
             if (mi == MemoryInfo.TotalVirtMemory)
             {
-                totmem = ComputerInfo.TotalVirtualMemory;
+                bytes = computerInfo.TotalVirtualMemory;
             }
 
             if (msize == MemorySize.kBytes)
             {
-                return totmem / 1024;
+                return bytes / 1024;
             }
 
             if (msize == MemorySize.MBytes)
             {
-                return totmem / 1024 / 1024;
+                return bytes / 1024 / 1024;
             }
 
             if (msize == MemorySize.GBytes)
             {
-                return totmem / 1024 / 1024 / 1024;
+                return bytes / 1024 / 1024 / 1024;
             }
 
-            return totmem;
+            return bytes;
         }
 
         public static int HW_GetPhysMemoryFullPercent()
         {
-            var ComputerInfo = new ComputerInfo();
+            var computerInfo = new ComputerInfo();
             // The free percentage is truncated before it is subtracted, so the result can round up
             // by one. Example: 33.9% free gives 67.
-            ulong free = ComputerInfo.AvailablePhysicalMemory * 100 / ComputerInfo.TotalPhysicalMemory;
+            ulong free = computerInfo.AvailablePhysicalMemory * 100 / computerInfo.TotalPhysicalMemory;
             return 100 - (int)free;
         }
     }
