@@ -521,10 +521,10 @@ namespace C3_SystemInfo
                 // "Version"="1c0"
                 // "OrderNumber"="Virtual_PLC"
 
-                // The verbatim string keeps the doubled backslashes, which the registry treats as
-                // empty path segments. Any failure, including a missing key or a target lacking
-                // Vendor, Name or Version, ends the scan and returns only the lines collected so
-                // far.
+                // The verbatim string keeps the doubled backslashes, which the registry collapses,
+                // so the key read is SOFTWARE\AutomationAlliance\Targets. Any failure, including a
+                // missing key or a target lacking Vendor, Name or Version, ends the scan and returns
+                // only the lines collected so far.
                 RegistryKey tkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\\AutomationAlliance\\Targets");
                 // ReSharper disable once PossibleNullReferenceException
                 tkey.GetSubKeyNames();
