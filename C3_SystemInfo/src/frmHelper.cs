@@ -12,7 +12,7 @@ namespace C3_SystemInfo
 
 		private void frmHelper_Load(object sender, System.EventArgs e)
 		{
-			int w = Core.INI_RdSystemInt("Lang", -1);
+			int lang = Core.INI_RdSystemInt("Lang", -1);
 		}
 	
 

@@ -39,7 +39,7 @@ namespace C3_SystemInfo
             this.chkDEBUG4.Checked = Core.INI_RdBool(Sect, "NONEWDOC", false);
             // This box mirrors whether tree.ini exists, not an INI key.
             this.chkDEBUG5.Checked = File.Exists(TREE_INI_GetFullPath());
-            this.lblDEBUG5.Text = string.Format("Logging level " + Core.INI_RdInt(Sect, "LOG", 0));
+            this.lblDEBUG5.Text = string.Format("Logging level {0}", Core.INI_RdInt(Sect, "LOG", 0));
             Sect = "OPT";
             this.chkOPT1.Checked = Core.INI_RdBool(Sect, "OTREE", false);
             this.chkOPT2.Checked = Core.INI_RdBool(Sect, "XMLT", false);
@@ -50,11 +50,11 @@ namespace C3_SystemInfo
                                                                                                         Core.INI_RdStr("SYSTEM", "Baud", "115200")
                                                         );
 
-            Int32 INS = Core.REG_RdTask500Size();
+            Int32 task500Size = Core.REG_RdTask500Size();
             string sFACT_DEFAULT;
             // Only exactly 50 counts as default; any other stored size reads as changed.
-            if (INS == 50) { sFACT_DEFAULT = "default !";} else { sFACT_DEFAULT = "changed";}
-            this.lblTask500Size.Text = string.Format("IEC61131-3 Task500 max commands: {0}  {1}", INS, sFACT_DEFAULT);
+            if (task500Size == 50) { sFACT_DEFAULT = "default !";} else { sFACT_DEFAULT = "changed";}
+            this.lblTask500Size.Text = string.Format("IEC61131-3 Task500 max commands: {0}  {1}", task500Size, sFACT_DEFAULT);
             this.cbxTask500Instructions.Items.Clear();
             this.cbxTask500Instructions.Items.Add("Set to default 50 instructions !");
             this.cbxTask500Instructions.Items.Add("Set 75 instructions");
