@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 
 namespace C3_SystemInfo

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 namespace C3_SystemInfo
 {
 	public partial class frmHelper : System.Windows.Forms.Form
