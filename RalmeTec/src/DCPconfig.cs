@@ -179,14 +179,14 @@ namespace RalmeTec
             GUI_NewWizardSelected();
         }
 
-        public void GUI_SetCaption(string s)
+        public void GUI_SetCaption(string typeString)
         {
-            string text = "{0} {1} - {2}";
+            string format = "{0} {1} - {2}";
             if (Core.dcpConfig.Data.DebugForceMode)
             {
-                text += "  DEBUG FORCE DCP MODE !!!";
+                format += "  DEBUG FORCE DCP MODE !!!";
             }
-            Core.fmain.Text = string.Format(text, Core.DB_GetGuiStr(100), Application.ProductVersion.ToString(), s);
+            Core.fmain.Text = string.Format(format, Core.DB_GetGuiStr(100), Application.ProductVersion.ToString(), typeString);
         }
 
         /// <summary>
@@ -197,8 +197,8 @@ namespace RalmeTec
         public bool GUI_WizardInit()
         {
             data = new DCP_ConfigData();
-            bool flag = data.IsValidDcpDevice();
-            if (flag && data.GetDataFromC3Mgr())
+            bool validDevice = data.IsValidDcpDevice();
+            if (validDevice && data.GetDataFromC3Mgr())
             {
                 GUI_RunModePage_Init();
                 GUI_AixConfig_Init();
@@ -211,7 +211,7 @@ namespace RalmeTec
             // The caption is set even when the device is invalid, so the window still shows the
             // type string.
             GUI_SetCaption(data.C3ConfigTypeS10);
-            return flag;
+            return validDevice;
         }
 
         public void GUI_ShowErrorMessage(int errorno)
@@ -219,9 +219,9 @@ namespace RalmeTec
             MessageBox.Show(Core.DB_GetErrorStr(errorno), string.Format(Core.DB_GetErrorStr(10), errorno), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
-        public void GUI_ShowErrorMessage(int errorno, string s1)
+        public void GUI_ShowErrorMessage(int errorno, string text)
         {
-            MessageBox.Show(s1, Core.DB_GetErrorStr(errorno), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(text, Core.DB_GetErrorStr(errorno), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         /// <summary>
@@ -315,12 +315,12 @@ namespace RalmeTec
                     // the user sees the faulty page behind the message. The box title carries the
                     // error number, followed by Txt1 when Txt1 is non-empty.
                     GUI_SelectWizardPage(Core.dcpConfig.data.ConfigValidPageID);
-                    string str = Core.dcpConfig.data.ConfigValidErrorTxt1 != string.Empty 
+                    string caption = Core.dcpConfig.data.ConfigValidErrorTxt1 != string.Empty 
                         ? string.Format("{0}: {1} - {2}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError, Core.dcpConfig.data.ConfigValidErrorTxt1) 
                         : string.Format("{0}: {1}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError);
                     var message = Core.DB_GetErrorStr(Core.dcpConfig.data.ConfigValidError);
                     message = message + Environment.NewLine + Core.dcpConfig.data.ConfigValidErrorTxt2;
-                    MessageBox.Show(message, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -444,15 +444,15 @@ namespace RalmeTec
         {
             // The leakage mode picks the picture variant: 0 plain, 1 pressure valve, 2 bypass.
             // Other values keep the plain picture.
-            int lm = Core.dcpConfig.data.Iroom(3870);
+            int leakageMode = Core.dcpConfig.data.Iroom(3870);
             if (Core.dcpConfig.data.newRunMode == 1) //Q
             {
                 wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.Q;
-                if (lm == 1)
+                if (leakageMode == 1)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.Q_Druckventil;
                 }
-                if (lm == 2)
+                if (leakageMode == 2)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.Q_Bypass;
                 }
@@ -461,11 +461,11 @@ namespace RalmeTec
             else if (Core.dcpConfig.data.newRunMode == 2) //p
             {
                 wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.p;
-                if (lm == 1)
+                if (leakageMode == 1)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.p_Druckventil;
                 }
-                if (lm == 2)
+                if (leakageMode == 2)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.p_Bypass;
                 }
@@ -474,11 +474,11 @@ namespace RalmeTec
             if (Core.dcpConfig.data.newRunMode == 3) //pQ
             {
                 wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.pQ;
-                if (lm == 1)
+                if (leakageMode == 1)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.pQ_Druckventil;
                 }
-                if (lm == 2)
+                if (leakageMode == 2)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.pQ_Bypass;
                 }
@@ -487,11 +487,11 @@ namespace RalmeTec
             if (Core.dcpConfig.data.newRunMode == 4) //LS
             {
                 wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.LS;
-                if (lm == 1)
+                if (leakageMode == 1)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.LS_Druckventil;
                 }
-                if (lm == 2)
+                if (leakageMode == 2)
                 {
                     wz03RunMode.imgRunMode.Image = RalmeTec.Properties.Resources.LS_Bypass;
                 }
@@ -513,23 +513,23 @@ namespace RalmeTec
 
             Core.dcpConfig.data.SetIroom(3870, ndx);
 
-            bool visible = false;
-            bool show = false;
+            bool showPressureStage = false;
+            bool showHysteresis = false;
             // Index 1 shows the pressure stage field and index 2 shows the hysteresis field. Both
             // texts are reloaded even when hidden.
             if (ndx == 1)
             {
-                visible = true;
+                showPressureStage = true;
             }
             if (ndx == 2)
             {
-                show = true;
+                showHysteresis = true;
             }
 
-            wz03RunMode.lblDruckstufe.Visible = visible;
-            wz03RunMode.edtDruckstufe.Visible = visible;
-            wz03RunMode.lblHysterese.Visible = show;
-            wz03RunMode.edtHysterese.Visible = show;
+            wz03RunMode.lblDruckstufe.Visible = showPressureStage;
+            wz03RunMode.edtDruckstufe.Visible = showPressureStage;
+            wz03RunMode.lblHysterese.Visible = showHysteresis;
+            wz03RunMode.edtHysterese.Visible = showHysteresis;
 
             wz03RunMode.edtHysterese.Text = data.IroomStr(3871);
             wz03RunMode.edtDruckstufe.Text = data.IroomStr(3872);
@@ -546,7 +546,7 @@ namespace RalmeTec
             wz06BrakingResistor.cbxBRMode.Items.Clear();          
             // Iroom 212 holds the braking resistor ID: 0 or 1 for the first two entries, above 100
             // for the power-class specific entry.
-            int brmode = data.Iroom(212);
+            int brakeResistorId = data.Iroom(212);
 
             wz06BrakingResistor.cbxBRMode.Items.Add(Core.DB_GetBrakeResistor(0));
             wz06BrakingResistor.cbxBRMode.Items.Add(Core.DB_GetBrakeResistor(1));
@@ -590,19 +590,19 @@ namespace RalmeTec
             }
 
             wz06BrakingResistor.cbxBRMode.SelectedIndex = 0;
-            if (brmode == 1)
+            if (brakeResistorId == 1)
             {
                 wz06BrakingResistor.cbxBRMode.SelectedIndex = 1;
             }
             // A stored ID above 100 selects the specific entry with that ID; an ID not in the
             // list selects index 2, the first specific entry. If the power string added no entry,
             // index 2 does not exist and the assignment throws.
-            if (brmode > 100)
+            if (brakeResistorId > 100)
             {
                 wz06BrakingResistor.cbxBRMode.SelectedIndex = 2;
                 for (int i = 2; i < wz06BrakingResistor.cbxBRMode.Items.Count; i++)
                 {
-                    if (((BrakeResistor)wz06BrakingResistor.cbxBRMode.Items[i]).ID == brmode)
+                    if (((BrakeResistor)wz06BrakingResistor.cbxBRMode.Items[i]).ID == brakeResistorId)
                     {
                         wz06BrakingResistor.cbxBRMode.SelectedIndex = i;
                     }
@@ -787,19 +787,19 @@ namespace RalmeTec
             wz04AIxConfig.lbxInfo.Items.Add(string.Format("{0}: {1} {2}", Core.DB_GetGuiStr(19102), data.MSR_ReadData(3010), "[1/min]"));
             wz04AIxConfig.lbxInfo.Items.Add(string.Format("{0}: {1} {2}", Core.DB_GetGuiStr(19103), data.MSR_ReadData(3017), "[kW]"));
             wz04AIxConfig.lbxInfo.Items.Add(string.Format("{0}: {1} {2}", Core.DB_GetGuiStr(19104), data.MSR_ReadData(3014), "[Nm]"));
-            string m1min = data.MSR_ReadData(3040);
-            string m1max = data.MSR_ReadData(3041);
-            double m1theor = 0;
+            string flowQL = data.MSR_ReadData(3040);
+            string flowQF = data.MSR_ReadData(3041);
+            double flowTheoretical = 0;
             try
             {
                 // If either value does not parse, the displayed sum stays 0 instead of raising an
                 // error.
-                m1theor = double.Parse(m1min) + double.Parse(m1max);
+                flowTheoretical = double.Parse(flowQL) + double.Parse(flowQF);
             }
             catch
             {
             }
-            wz04AIxConfig.lbxInfo.Items.Add(string.Format("{0}: {1} {2}", Core.DB_GetGuiStr(19107), m1theor, "[l/min]"));
+            wz04AIxConfig.lbxInfo.Items.Add(string.Format("{0}: {1} {2}", Core.DB_GetGuiStr(19107), flowTheoretical, "[l/min]"));
        
         }
 
@@ -813,17 +813,17 @@ namespace RalmeTec
 
 
         /// <summary>
-        /// Returns the stored value for sensor psno, field c as text: Iroom 3800 + 10*psno + c.
+        /// Returns the stored value for sensor psno, field as text: Iroom 3800 + 10*psno + field.
         /// Sensor 2 field 3, for example, is Iroom 3823. Mode 0 gives "0" without reading.
         /// </summary>
-        private string GUI_WZ04_GetConfigValue(int psno, int c, int mode)
+        private string GUI_WZ04_GetConfigValue(int psno, int field, int mode)
         {
-            string v = "0";
+            string value = "0";
             if (mode >0)
             {
-                v = data.IroomStr(3800 + psno * 10 + c);
+                value = data.IroomStr(3800 + psno * 10 + field);
             }
-            return v;
+            return value;
         }
 
         /// <summary>
@@ -1098,18 +1098,18 @@ namespace RalmeTec
             dv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = data.IroomStr(iroom);
             if (!data.Check_IROOM(iroom))
             {
-                string s;
+                string caption;
                 if (Core.dcpConfig.data.ConfigValidErrorTxt1 != string.Empty) 
                 { 
-                    s = string.Format("{0}: {1} - {2}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError, Core.dcpConfig.data.ConfigValidErrorTxt1);
+                    caption = string.Format("{0}: {1} - {2}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError, Core.dcpConfig.data.ConfigValidErrorTxt1);
                 }
                 else 
                 { 
-                    s = string.Format("{0}: {1}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError);
+                    caption = string.Format("{0}: {1}", Core.DB_GetErrorStr(10), Core.dcpConfig.data.ConfigValidError);
                 }
                 var message = Core.DB_GetErrorStr(Core.dcpConfig.data.ConfigValidError);
                 message = message + Environment.NewLine + Core.dcpConfig.data.ConfigValidErrorTxt2;
-                MessageBox.Show(message, s, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -1117,13 +1117,13 @@ namespace RalmeTec
         {
             if (dv.SelectedCells.Count>0)
             { 
-                DataGridViewCell dvc = dv.SelectedCells[0];
-                if (dvc.ColumnIndex != 1) { return; }
-                if (dvc.Tag == null) { return; }
+                DataGridViewCell cell = dv.SelectedCells[0];
+                if (cell.ColumnIndex != 1) { return; }
+                if (cell.Tag == null) { return; }
                 int iroom = 0; 
                 try
                 {
-                    iroom = (int)dvc.Tag;
+                    iroom = (int)cell.Tag;
                 }
                 catch
                 {
@@ -1134,13 +1134,13 @@ namespace RalmeTec
                 {
                     try
                     {
-                        DataGridViewComboBoxCell cbc = (DataGridViewComboBoxCell)dvc;
+                        DataGridViewComboBoxCell comboCell = (DataGridViewComboBoxCell)cell;
                         // EditedFormattedValue is used because the cell's Value is not yet
                         // committed while the combo is being edited.
                         string s = dv.CurrentCell.EditedFormattedValue.ToString();
-                        for (int i = 0; i < cbc.Items.Count; i++)
+                        for (int i = 0; i < comboCell.Items.Count; i++)
                         {
-                            if (s == cbc.Items[i].ToString())
+                            if (s == comboCell.Items[i].ToString())
                             {
                                 data.SetIroom(iroom, i);
                                 return;
@@ -1342,12 +1342,12 @@ namespace RalmeTec
                         return false;
                     }
                 }
-                int motoid = Core.INI_RdInt("DEBUG", "DCP_MOTORID", 0);
+                int motorId = Core.INI_RdInt("DEBUG", "DCP_MOTORID", 0);
                 // A motor id of zero or below, the default when the key is absent, skips motor
                 // selection.
-                if (motoid > 0)
+                if (motorId > 0)
                 {
-                    if (!Core.c3.IPC_PRJ_SelectNewMotor(motoid))
+                    if (!Core.c3.IPC_PRJ_SelectNewMotor(motorId))
                     {
                         return false;
                     }
