@@ -57,13 +57,13 @@ namespace RalmeTec {
       // rows. Example: a 104x457 panel gives w = 47, h = 22.
       int w = (panel1.Width - 10)/2;
       int h = panel1.Height/20;
-      int l = 2*w;
+      int headerWidth = 2*w;
       // The header sits 3 pixels above its row so it lines up with the pins below; X20 pins use
       // rows 2 to 9 and X21 pins rows 12 to 17.
       X20[0].Top = h-3;
       X20[0].Left = 5;
       X20[0].Height = h;
-      X20[0].Width = l;
+      X20[0].Width = headerWidth;
       int t;
       for (int i = 0; i < 8; i++) {
         int j = i*2 + 1;
@@ -84,7 +84,7 @@ namespace RalmeTec {
       X21[0].Top = h*11-3;
       X21[0].Left = 5;
       X21[0].Height = h;
-      X21[0].Width = l;
+      X21[0].Width = headerWidth;
       for (int i = 0; i < 6; i++) {
         int j = i*2 + 1;
         t = h*(i+12);
@@ -106,32 +106,32 @@ namespace RalmeTec {
 			int AI2 = Core.dcpConfig.Data.Iroom(3830);
 			// Each input reuses the background colour of its own input label, so the diagram and
 			// the group boxes stay matched.
-			Color il = lblDS1Input.BackColor;
+			Color inputColor = lblDS1Input.BackColor;
 			if (AI0 == 1) { // X21.2, X21.4
-				X21[2].BackColor = il;
-				X21[4].BackColor = il;
+				X21[2].BackColor = inputColor;
+				X21[4].BackColor = inputColor;
 			}
 			if (AI0 == 2) { // X20.2, X20.4
-				X20[2].BackColor = il;
-				X20[4].BackColor = il;
+				X20[2].BackColor = inputColor;
+				X20[4].BackColor = inputColor;
 			}
-			il = lblDS2Input.BackColor;
+			inputColor = lblDS2Input.BackColor;
 			if (AI1 == 1) { // X21.6, X21.8
-				X21[6].BackColor = il;
-				X21[8].BackColor = il;
+				X21[6].BackColor = inputColor;
+				X21[8].BackColor = inputColor;
 			}
 			if (AI1 == 2) { // X20.6, X20.8
-				X20[6].BackColor = il;
-				X20[8].BackColor = il;
+				X20[6].BackColor = inputColor;
+				X20[8].BackColor = inputColor;
 			}
-			il = lblDS3Input.BackColor;
+			inputColor = lblDS3Input.BackColor;
 			if (AI2 == 1) { // X21.10, X21.12
-				X21[10].BackColor = il;
-				X21[12].BackColor = il;
+				X21[10].BackColor = inputColor;
+				X21[12].BackColor = inputColor;
 			}
 			if (AI2 == 2) { // X20.10, X20.12
-				X20[10].BackColor = il;
-				X20[12].BackColor = il;
+				X20[10].BackColor = inputColor;
+				X20[12].BackColor = inputColor;
 			}
     }
 
