@@ -151,7 +151,7 @@ namespace RalmeTec
         //
         public void RdIntValueFromC3MGR(int iroom, ref bool success)
         {
-            int pval = (int)0;
+            int pval = 0;
             if (!Core.c3.IPC_RdCFGIntValue(iroom, ref pval, 0))
                 success = false;
             // Add throws if the register is already stored, so GetDataFromC3Mgr can run only once
@@ -576,7 +576,7 @@ namespace RalmeTec
         /// <returns></returns>
         public double Int2DblDec3(int invalue)
         {
-            return (((double)invalue) / 1000.0);
+            return invalue / 1000.0;
         }
         //
         /// <summary>

@@ -106,7 +106,6 @@ namespace RalmeTec
                 GUI_AddWizardPage(wz06BrakingResistor);
                 GUI_AddWizardPage(wz07SetpointInput);
                 GUI_AddWizardPage(wz08MotionControl);
-                int txx = Data.Txx;
                 GUI_AddWizardPage(wz09Limits);
                 // The recipe table page is added only when Txx is 70 or more. Below that it gets
                 // no node, so it is never shown, although its data is still initialised in
@@ -186,7 +185,7 @@ namespace RalmeTec
             {
                 format += "  DEBUG FORCE DCP MODE !!!";
             }
-            Core.fmain.Text = string.Format(format, Core.DB_GetGuiStr(100), Application.ProductVersion.ToString(), typeString);
+            Core.fmain.Text = string.Format(format, Core.DB_GetGuiStr(100), Application.ProductVersion, typeString);
         }
 
         /// <summary>
@@ -1044,8 +1043,7 @@ namespace RalmeTec
         {
             string name = Core.DB_GetGuiStr(10000 + iroom);
             int nr = dv.Rows.Add(new object[] { name });
-            DataGridViewComboBoxCell comboBox;
-            comboBox = new DataGridViewComboBoxCell();
+            DataGridViewComboBoxCell comboBox = new DataGridViewComboBoxCell();
             comboBox.MaxDropDownItems = 4;
             comboBox.Items.Add(Core.DB_GetGuiStr(1800));
             comboBox.Items.Add(Core.DB_GetGuiStr(1801));

@@ -556,8 +556,7 @@ namespace RalmeTec
 
     private Boolean ImportCell(String s)
     {
-      String ss = s;
-      String[] args = ss.Split(';');
+      String[] args = s.Split(';');
 
       if (args.Length < 2) return false;
       try
@@ -604,8 +603,7 @@ namespace RalmeTec
       // silently drops any line it cannot use.
       s = s.Replace("\r\n", "@");
 
-      String ss = s;
-      String[] lines = ss.Split('@');
+      String[] lines = s.Split('@');
 
       foreach (String line in lines)
       {
