@@ -127,12 +127,12 @@ namespace RalmeTec
             bool success = false;
             try
             {
-                int ni;
+                int intValue;
                 if (Is3NK(iroom))
-                    ni = Dec3Dbl2Int(newvalue);
+                    intValue = Dec3Dbl2Int(newvalue);
                 else
-                    ni = int.Parse(newvalue);
-                this.SetIroom(iroom, ni);
+                    intValue = int.Parse(newvalue);
+                this.SetIroom(iroom, intValue);
                 success = true;
             }
             catch
@@ -498,7 +498,7 @@ namespace RalmeTec
                     return false;
             }
             //
-            if (HasUserBrakeResistant())
+            if (HasUserBrakeResistor())
             {
                 ConfigValidPageID = 2;
                 if (!Check_IROOM(210))
@@ -649,7 +649,7 @@ namespace RalmeTec
             }
         }
         //
-        public bool HasUserBrakeResistant()
+        public bool HasUserBrakeResistor()
         {
             // The user resistor values 210 and 211 are range-checked only when this is 1; a
             // missing register reads -1 and counts as false.

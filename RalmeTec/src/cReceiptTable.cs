@@ -564,12 +564,12 @@ namespace RalmeTec
         // Reverses the key written by GUI_Save: 1903012 / 1000 = 1903, so the row is 1903012 -
         // 1903000 = 12 and the column is 3. The header line and empty lines fail here or at the
         // length check and are skipped.
-        int nr = Int32.Parse(args[0]);
-        int nObj = nr / 1000;
+        int key = Int32.Parse(args[0]);
+        int nObj = key / 1000;
         // Only objects 1901..1909 map to the nine table columns. Any other key is ignored rather
         // than written to a wrong cell.
         if ((nObj < 1901) || (nObj > 1909)) return false;
-        int nRow = nr - nObj * 1000;
+        int nRow = key - nObj * 1000;
         if ((nRow < 1) || (nRow > MaxRow)) return false;
         int Col = nObj - 1900;
 
