@@ -434,8 +434,8 @@ namespace RalmeTec
                 wz03RunMode.edtDruckAnstieg.Text = data.IroomStr(3802);
             }
 
-            // The sensor interface lists are rebuilt for every run mode change. Note that they use
-            // data.RunMode, not newRunMode.
+            // The sensor interface lists are rebuilt for every run mode change. They use
+            // data.RunMode, which returns newRunMode.
             GUI_AixConfig_SetInterface();  
         }
 

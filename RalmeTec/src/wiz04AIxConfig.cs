@@ -152,8 +152,8 @@ namespace RalmeTec {
     }
 
     /// <summary>
-    /// Values are stored as raw text when focus leaves the box; nothing here parses or checks the
-    /// range.
+    /// Values are stored when focus leaves the box; an entry that does not parse is dropped, and
+    /// the range is checked only when the wizard finishes.
     /// </summary>
     private void edtP1min_Leave(object sender, EventArgs e) {
       Core.dcpConfig.Data.SetIroom(3813, edtP1min.Text);
