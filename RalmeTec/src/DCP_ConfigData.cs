@@ -151,12 +151,12 @@ namespace RalmeTec
         //
         public void RdIntValueFromC3MGR(int iroom, ref bool success)
         {
-            int pval = 0;
-            if (!Core.c3.IPC_RdCFGIntValue(iroom, ref pval, 0))
+            int value = 0;
+            if (!Core.c3.IPC_RdCFGIntValue(iroom, ref value, 0))
                 success = false;
             // Add throws if the register is already stored, so GetDataFromC3Mgr can run only once
             // per instance. A failed read still stores 0 and only clears the success flag.
-            IntRoom.Add(iroom, pval);
+            IntRoom.Add(iroom, value);
         }
         //
         public void WrIntValuetoC3MGR(int iroom, ref bool success)
@@ -165,8 +165,8 @@ namespace RalmeTec
             // without affecting the success flag.
             if (IntRoom.ContainsKey(iroom))
             {
-                int cval = IntRoom[iroom];
-                if (!Core.c3.IPC_WrCFGIntValue(iroom, cval))
+                int value = IntRoom[iroom];
+                if (!Core.c3.IPC_WrCFGIntValue(iroom, value))
                     success = false;
             }
         }
@@ -552,17 +552,17 @@ namespace RalmeTec
             return true;
         }
         //
-        public bool Check_IROOM(int ino)
+        public bool Check_IROOM(int iroom)
         {
             // The range check uses the same three-decimal flag as the display, so limits are
             // compared on the stored integer scale.
-            cIroomLimits lim = new cIroomLimits(ino, this.Is3NK(ino));
-            int rcode = lim.CheckRange(this.Iroom(ino));
+            cIroomLimits lim = new cIroomLimits(iroom, this.Is3NK(iroom));
+            int rcode = lim.CheckRange(this.Iroom(iroom));
             if (rcode == 0)
                 return true;
             //
             ConfigValidError = 10100;
-            ConfigValidErrorTxt1 = Core.DB_GetGuiStr(10000 + ino);
+            ConfigValidErrorTxt1 = Core.DB_GetGuiStr(10000 + iroom);
             // The error text shows the limits the same way as the failure for the caller's
             // message.
             ConfigValidErrorTxt2 = string.Format("{0} .. {1}", lim.MinValue, lim.MaxValue);

@@ -1031,8 +1031,8 @@ namespace RalmeTec
             string name = Core.DB_GetGuiStr(10000 + iroom);
             // The row Tag holds the Iroom number, which GUI_EndEditParam uses to write the edit
             // back.
-            int nr = dv.Rows.Add(new object[] { name ,data.IroomStr(iroom) });
-            dv.Rows[nr].Tag = iroom;
+            int rowIndex = dv.Rows.Add(new object[] { name ,data.IroomStr(iroom) });
+            dv.Rows[rowIndex].Tag = iroom;
         }
 
         /// <summary>
@@ -1042,7 +1042,7 @@ namespace RalmeTec
         private void GUI_InitDataGridRowCBX(DataGridView dv, int iroom)
         {
             string name = Core.DB_GetGuiStr(10000 + iroom);
-            int nr = dv.Rows.Add(new object[] { name });
+            int rowIndex = dv.Rows.Add(new object[] { name });
             DataGridViewComboBoxCell comboBox = new DataGridViewComboBoxCell();
             comboBox.MaxDropDownItems = 4;
             comboBox.Items.Add(Core.DB_GetGuiStr(1800));
@@ -1057,8 +1057,8 @@ namespace RalmeTec
             {
                 comboBox.Value = comboBox.Items[1];
             }
-            dv.Rows[nr].Cells[1] = comboBox;
-            dv.Rows[nr].Cells[1].Tag = iroom;
+            dv.Rows[rowIndex].Cells[1] = comboBox;
+            dv.Rows[rowIndex].Cells[1].Tag = iroom;
         }
 
         private void GUI_MotionControl_Init()
