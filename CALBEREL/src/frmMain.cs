@@ -145,7 +145,7 @@ namespace CALBEREL
 
 
             wizETH = new ucETH();
-            wizETH.cbx1.SelectedIndexChanged += cbxETH_SelectedIndexChanged;
+            wizETH.cbx1.SelectedIndexChanged += cbx1_SelectedIndexChanged;
             wizETH.cbx2.SelectedIndexChanged += cbx2_SelectedIndexChanged;
             wizETH.cbx3.SelectedIndexChanged += cbx3_SelectedIndexChanged;
             wizETH.cbx4.SelectedIndexChanged += cbx4_SelectedIndexChanged;
@@ -1799,7 +1799,7 @@ namespace CALBEREL
             Close();
         }
 
-        void cbxETH_SelectedIndexChanged(object sender, EventArgs e)
+        void cbx1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (WIZ_IS_ETH)
                 ETH_DoStatemachine(enEthSelectorState.ETH_Spindelsteigung);
