@@ -414,13 +414,13 @@ namespace CALBEREL
             GUI_ShowEthOrderStr(sh);
 
             string sl = " - " + DB_GetGuiStr(121);
-            int cmpx = ETH_GetSizeETHxxx;
+            int baugroesse = ETH_GetSizeETHxxx;
 
             wizETH.cbx2.Items.Clear();
             // Size 100 offers M10 and M20. The other sizes offer M05 and M10 plus one
             // size-specific lead (32: M16, 50: M20, 80: M32). ETH_GetOption cuts off the localized
             // label after " - ".
-            if (cmpx == 100)
+            if (baugroesse == 100)
             {
                 wizETH.cbx2.Items.Add("M10" + sl);
                 wizETH.cbx2.Items.Add("M20" + sl);
@@ -430,9 +430,9 @@ namespace CALBEREL
                 wizETH.cbx2.Items.Add("M05" + sl);
                 wizETH.cbx2.Items.Add("M10" + sl);
 
-                if (cmpx == 32) wizETH.cbx2.Items.Add("M16" + sl);
-                if (cmpx == 50) wizETH.cbx2.Items.Add("M20" + sl);
-                if (cmpx == 80) wizETH.cbx2.Items.Add("M32" + sl);
+                if (baugroesse == 32) wizETH.cbx2.Items.Add("M16" + sl);
+                if (baugroesse == 50) wizETH.cbx2.Items.Add("M20" + sl);
+                if (baugroesse == 80) wizETH.cbx2.Items.Add("M32" + sl);
             }
 
             GUI_SelectItem(wizETH.cbx2, ETH_GetOrderPart(ETH_OrderCodeInput, 2));
@@ -460,8 +460,7 @@ namespace CALBEREL
                 while (r.Read())
                 {
                     string rstr = r.GetString(r.GetOrdinal("REF"));
-                    // The first argument receives the size, so sizes 80 and 100 drop mounting
-                    // positions B, D, F, H and K.
+                    // Sizes 80 and 100 drop mounting positions B, D, F, H and K.
                     if (DB_Check03MxxA_Option(ETH_GetSizeETHxxx, rstr))
                     {
                         wizETH.cbx3.Items.Add(rstr + " - " + DB_GetGuiStr(r));
@@ -492,7 +491,7 @@ namespace CALBEREL
             string a = ETH_Get_MotorAnbauPosition;
 
             wizETH.cbx4.Items.Clear();
-            int cmpx = ETH_GetSizeETHxxx;
+            int baugroesse = ETH_GetSizeETHxxx;
             var cmd = mdbETH.CreateCommand();
             cmd.CommandText = "select * from ETHORDER1 ORDER BY ID";
             try
@@ -501,7 +500,7 @@ namespace CALBEREL
                 while (r.Read())
                 {
                     string rstr = r.GetString(r.GetOrdinal("REF"));
-                    if (DB_Check04MxxA1_Option(cmpx, a, rstr))
+                    if (DB_Check04MxxA1_Option(baugroesse, a, rstr))
                     {
                         wizETH.cbx4.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
@@ -747,10 +746,10 @@ namespace CALBEREL
         }
 
         bool DB_Check03MxxA_Option(
-            int ETH_Spindelsteigung,
+            int baugroesse,
             string a_option)
         {
-            if (ETH_Spindelsteigung == 80 || ETH_Spindelsteigung == 100)
+            if (baugroesse == 80 || baugroesse == 100)
             {
                 if (a_option == "B") return false;
                 if (a_option == "D") return false;
@@ -768,11 +767,11 @@ namespace CALBEREL
         /// </summary>
         bool DB_Check05MotorFlansch(string option)
         {
-            int cmpx = ETH_GetSizeETHxxx;
+            int baugroesse = ETH_GetSizeETHxxx;
 
             if (option == "XXX") return true;       //No option
 
-            if (cmpx == 32)
+            if (baugroesse == 32)
             {
                 if (option == "K1A") return true;   //IEC71 B14 TY63/80 Ym
                 if (option == "K1B") return true;   //IEC71 B14 TY90/112 Ym
@@ -780,7 +779,7 @@ namespace CALBEREL
                 if (option == "P1A") return true;   //IEC63/71 B14 TY63/90 CPX Ym
                 if (option == "P1G") return true;   //IEC 56C TY63x5
             }
-            if (cmpx == 50)
+            if (baugroesse == 50)
             {
                 if (option == "K1B") return true;
                 if (option == "K1C") return true;
@@ -797,7 +796,7 @@ namespace CALBEREL
                     if (option == "K1F") return true;
                 }
             }
-            if (cmpx == 80)
+            if (baugroesse == 80)
             {
                 if (option == "K1E") return true;
                 if (option == "K1D") return true;
@@ -807,7 +806,7 @@ namespace CALBEREL
                 if (option == "P1B") return true;
                 if (option == "P1H") return true;
             }
-            if (cmpx == 100)
+            if (baugroesse == 100)
             {
                 if (option == "K1H") return true;
                 if (option == "K1K") return true;
@@ -855,8 +854,8 @@ namespace CALBEREL
             }
 
             // Size is -1 when unreadable, and then no size rule applies.
-            int cmpx = ETH_GetSizeETHxxx;
-            if (cmpx == 100)
+            int baugroesse = ETH_GetSizeETHxxx;
+            if (baugroesse == 100)
             {
                 if (Kolbenstange == "C") return false;   //100 ist nur bis ISO63-RU Standard
                 if (Kolbenstange == "R") return false;
