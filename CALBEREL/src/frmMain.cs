@@ -413,7 +413,7 @@ namespace CALBEREL
             errorProvider1.SetError(wizETH.cbx1, "");
             GUI_ShowEthOrderStr(sh);
 
-            string sl = " - " + DB_GetGuiStr(121);
+            string leadLabel = " - " + DB_GetGuiStr(121);
             int baugroesse = ETH_GetSizeETHxxx;
 
             wizETH.cbx2.Items.Clear();
@@ -422,17 +422,17 @@ namespace CALBEREL
             // label after " - ".
             if (baugroesse == 100)
             {
-                wizETH.cbx2.Items.Add("M10" + sl);
-                wizETH.cbx2.Items.Add("M20" + sl);
+                wizETH.cbx2.Items.Add("M10" + leadLabel);
+                wizETH.cbx2.Items.Add("M20" + leadLabel);
             }
             else
             {
-                wizETH.cbx2.Items.Add("M05" + sl);
-                wizETH.cbx2.Items.Add("M10" + sl);
+                wizETH.cbx2.Items.Add("M05" + leadLabel);
+                wizETH.cbx2.Items.Add("M10" + leadLabel);
 
-                if (baugroesse == 32) wizETH.cbx2.Items.Add("M16" + sl);
-                if (baugroesse == 50) wizETH.cbx2.Items.Add("M20" + sl);
-                if (baugroesse == 80) wizETH.cbx2.Items.Add("M32" + sl);
+                if (baugroesse == 32) wizETH.cbx2.Items.Add("M16" + leadLabel);
+                if (baugroesse == 50) wizETH.cbx2.Items.Add("M20" + leadLabel);
+                if (baugroesse == 80) wizETH.cbx2.Items.Add("M32" + leadLabel);
             }
 
             GUI_SelectItem(wizETH.cbx2, ETH_GetOrderPart(ETH_OrderCodeInput, 2));
@@ -488,7 +488,7 @@ namespace CALBEREL
             errorProvider1.SetError(wizETH.cbx3, "");
             GUI_ShowEthOrderStr(s);
 
-            string a = ETH_Get_MotorAnbauPosition;
+            string anbauPosition = ETH_Get_MotorAnbauPosition;
 
             wizETH.cbx4.Items.Clear();
             int baugroesse = ETH_GetSizeETHxxx;
@@ -500,7 +500,7 @@ namespace CALBEREL
                 while (r.Read())
                 {
                     string rstr = r.GetString(r.GetOrdinal("REF"));
-                    if (DB_Check04MxxA1_Option(baugroesse, a, rstr))
+                    if (DB_Check04MxxA1_Option(baugroesse, anbauPosition, rstr))
                     {
                         wizETH.cbx4.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
@@ -602,7 +602,7 @@ namespace CALBEREL
             errorProvider1.SetError(wizETH.cbx6, "");
             GUI_ShowEthOrderStr(s);
 
-            string m = ETH_Get_MotorAnbauPosition;
+            string anbauPosition = ETH_Get_MotorAnbauPosition;
             wizETH.cbx7.Items.Clear();
 
             var cmd = mdbETH.CreateCommand();
@@ -613,7 +613,7 @@ namespace CALBEREL
                 while (r.Read())
                 {
                     string rstr = r.GetString(r.GetOrdinal("REF"));
-                    if (DB_Check07Kolbenstange(m, rstr))
+                    if (DB_Check07Kolbenstange(anbauPosition, rstr))
                     {
                         string x = rstr + " - " + DB_GetGuiStr(r);
                         wizETH.cbx7.Items.Add(x);
@@ -824,20 +824,20 @@ namespace CALBEREL
         {
             // "?" when the code is shorter than 10 characters; then no rule below matches and
             // every mounting type passes.
-            string cmpZYL = ETH_Get_MotorAnbauPosition;
+            string anbauPosition = ETH_Get_MotorAnbauPosition;
 
             if (MontageArt == "B" || MontageArt == "C" || MontageArt == "E" || MontageArt == "H" || MontageArt == "N")
             {   //ISO Kolben
-                if (cmpZYL == "A") return false;    //Nur für direkt ohne Kolbenstange
-                if (cmpZYL == "B") return false;
+                if (anbauPosition == "A") return false;    //Nur für direkt ohne Kolbenstange
+                if (anbauPosition == "B") return false;
             }
 
             if (MontageArt == "D")
             {   //Z-Tandemkolben
-                if (cmpZYL == "E") return false;    //Nur für Tandem mit prodoppelter Kolbenstange
-                if (cmpZYL == "F") return false;
-                if (cmpZYL == "J") return false;
-                if (cmpZYL == "K") return false;
+                if (anbauPosition == "E") return false;    //Nur für Tandem mit prodoppelter Kolbenstange
+                if (anbauPosition == "F") return false;
+                if (anbauPosition == "J") return false;
+                if (anbauPosition == "K") return false;
             }
 
             return true;
@@ -1485,7 +1485,7 @@ namespace CALBEREL
         /// </summary>
         void GUI_InitGearTypeList()
         {
-            string e = ETH_GetOrderPart(5);
+            string flange = ETH_GetOrderPart(5);
             wizGEAR.cbxGEARTYPE.Items.Clear();
             var cmd = mdbETH.CreateCommand();
             cmd.CommandText = "select * from GEARTYPE ORDER BY REF";
@@ -1498,31 +1498,31 @@ namespace CALBEREL
 
                     bool isUsed = true;
 
-                    if (e.StartsWith("K1"))
+                    if (flange.StartsWith("K1"))
                     {
                         if (id > 1000) isUsed = false;
                     }
-                    if (e.StartsWith("P1A"))
+                    if (flange.StartsWith("P1A"))
                     {
                         if (id > 1000 && id != 2060) isUsed = false;
                     }
-                    if (e.StartsWith("P1B"))
+                    if (flange.StartsWith("P1B"))
                     {
                         if (id > 1000 && id != 2090) isUsed = false;
                     }
-                    if (e.StartsWith("P1G"))
+                    if (flange.StartsWith("P1G"))
                     {
                         if (id > 1000 && id != 1003) isUsed = false;
                     }
-                    if (e.StartsWith("P1H"))
+                    if (flange.StartsWith("P1H"))
                     {
                         if (id > 1000 && id != 1004) isUsed = false;
                     }
-                    if (e.StartsWith("P1C"))
+                    if (flange.StartsWith("P1C"))
                     {
                         if (id > 1000 && id != 2115) isUsed = false;
                     }
-                    if (e.StartsWith("P1D"))
+                    if (flange.StartsWith("P1D"))
                     {
                         if (id > 1000 && id != 2142) isUsed = false;
                     }
