@@ -575,8 +575,7 @@ namespace CALBEREL
                     string rstr = r.GetString(r.GetOrdinal("REF"));
                     if (DB_Check06MontageArt(rstr))
                     {
-                        string x = rstr + " - " + DB_GetGuiStr(r);
-                        wizETH.cbx6.Items.Add(x);
+                        wizETH.cbx6.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
                 }
                 r.Close();
@@ -615,8 +614,7 @@ namespace CALBEREL
                     string rstr = r.GetString(r.GetOrdinal("REF"));
                     if (DB_Check07Kolbenstange(anbauPosition, rstr))
                     {
-                        string x = rstr + " - " + DB_GetGuiStr(r);
-                        wizETH.cbx7.Items.Add(x);
+                        wizETH.cbx7.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
                 }
                 r.Close();
@@ -650,8 +648,7 @@ namespace CALBEREL
                 while (r.Read())
                 {
                     string rstr = r.GetString(r.GetOrdinal("REF"));
-                    string x = rstr + " - " + DB_GetGuiStr(r);
-                    wizETH.cbx8.Items.Add(x);
+                    wizETH.cbx8.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                 }
                 r.Close();
             }
@@ -691,8 +688,7 @@ namespace CALBEREL
                     // This call also sets ETH_MinHublaenge and ETH_MaxHublaenge for the size.
                     if (DB_Check09Hub(ETH_GetSizeETHxxx, CVT_Str2Int(rstr, 0)))
                     {
-                        string x = rstr + " - " + DB_GetGuiStr(r);
-                        wizETH.cbx9.Items.Add(x);
+                        wizETH.cbx9.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
                 }
                 r.Close();
@@ -730,8 +726,7 @@ namespace CALBEREL
                     string rstr = r.GetString(r.GetOrdinal("REF"));
                     if (DB_Check10IPOption(ETH_GetMontageArt, ETH_GetKolbenstange, rstr))
                     {
-                        string x = rstr + " - " + DB_GetGuiStr(r);
-                        wizETH.cbx10.Items.Add(x);
+                        wizETH.cbx10.Items.Add(rstr + " - " + DB_GetGuiStr(r));
                     }
                 }
                 r.Close();
@@ -1267,7 +1262,6 @@ namespace CALBEREL
             s.AppendFormat("select * from ETHTYP WHERE ID = {0}", ETH_TypeID);
             cmd.CommandText = s.ToString();
 
-            bool inlineoption = ETH_isInline;
             try
             {
                 var r = cmd.ExecuteReader();
@@ -1282,7 +1276,7 @@ namespace CALBEREL
                     key.SetValue("ETHWeight", INT_DB_Read(r, "WEIGHT", "0"));
                     key.SetValue("ETHFK", INT_DB_Read(r, "FK", "0"));
 
-                    if (inlineoption)
+                    if (ETH_isInline)
                     {
                         key.SetValue("ETHAccuracy", INT_DB_Read(r, "ACCURACYINL", "0"));
                         key.SetValue("ETHEfficiency", INT_DB_Read(r, "EFFICIENCYINL", "0"));
