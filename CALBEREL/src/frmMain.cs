@@ -1192,7 +1192,7 @@ namespace CALBEREL
                     key.SetValue("Caption", this.Text);
                     key.SetValue("Values", "VALID");
                     key.SetValue("VERSIONID", "1");
-                    key.SetValue("ETHCode", ETH_OrderCode.ToString());
+                    key.SetValue("ETHCode", ETH_OrderCode);
                     key.SetValue("ETHHub", ETH_Hublaenge.ToString());
                     key.SetValue("ETHTypID", ETH_TypeID.ToString());
                     key.SetValue("ETH_INFO1", GUI_GetOrderCode(wizETH.cbx3));
@@ -1211,7 +1211,7 @@ namespace CALBEREL
                     INT_DB_SetETHData(key);
 
                     key.SetValue("GearTypeID", GEAR_TypeID.ToString());
-                    key.SetValue("GearType", GEAR_Type.ToString());
+                    key.SetValue("GearType", GEAR_Type);
                     key.SetValue("GearRatio", GEAR_Ratio.ToString());
                     // Customer gear data come from the user's fields; catalogue gear data come
                     // from the GEAR table.
@@ -1627,11 +1627,11 @@ namespace CALBEREL
             GEAR_Ratio = -1;
             if (GEAR_TypeID == 1)
             {
-                int.TryParse(wizGEAR.edtRatio.Text.ToString(), out GEAR_Ratio);
+                int.TryParse(wizGEAR.edtRatio.Text, out GEAR_Ratio);
             }
             if (GEAR_TypeID > 1000)
             {
-                int.TryParse(wizGEAR.cbxRatio.Text.ToString(), out GEAR_Ratio);
+                int.TryParse(wizGEAR.cbxRatio.Text, out GEAR_Ratio);
             }
         }
 
@@ -2109,7 +2109,7 @@ namespace CALBEREL
             string s = nHub.ToString();
             while (s.Length < 4)
             {
-                s = ("0" + s);
+                s = "0" + s;
             }
             return s;
         }
