@@ -1195,14 +1195,14 @@ namespace CALBEREL
                     key.SetValue("ETHCode", ETH_OrderCode);
                     key.SetValue("ETHHub", ETH_Hublaenge.ToString());
                     key.SetValue("ETHTypID", ETH_TypeID.ToString());
-                    key.SetValue("ETH_INFO1", GUI_GetOrderCode(wizETH.cbx3));
-                    key.SetValue("ETH_INFO2", GUI_GetOrderCode(wizETH.cbx4));
-                    key.SetValue("ETH_INFO3", GUI_GetOrderCode(wizETH.cbx5));
-                    key.SetValue("ETH_INFO4", GUI_GetOrderCode(wizETH.cbx6));
-                    key.SetValue("ETH_INFO5", GUI_GetOrderCode(wizETH.cbx7));
-                    key.SetValue("ETH_INFO6", GUI_GetOrderCode(wizETH.cbx8));
-                    key.SetValue("ETH_INFO7", GUI_GetOrderCode(wizETH.cbx9));
-                    key.SetValue("ETH_INFO8", GUI_GetOrderCode(wizETH.cbx10));
+                    key.SetValue("ETH_INFO1", GUI_GetSelectedText(wizETH.cbx3));
+                    key.SetValue("ETH_INFO2", GUI_GetSelectedText(wizETH.cbx4));
+                    key.SetValue("ETH_INFO3", GUI_GetSelectedText(wizETH.cbx5));
+                    key.SetValue("ETH_INFO4", GUI_GetSelectedText(wizETH.cbx6));
+                    key.SetValue("ETH_INFO5", GUI_GetSelectedText(wizETH.cbx7));
+                    key.SetValue("ETH_INFO6", GUI_GetSelectedText(wizETH.cbx8));
+                    key.SetValue("ETH_INFO7", GUI_GetSelectedText(wizETH.cbx9));
+                    key.SetValue("ETH_INFO8", GUI_GetSelectedText(wizETH.cbx10));
                     if (ETH_isInline)
                         key.SetValue("ETHParallel", "0");
                     else
@@ -1382,7 +1382,7 @@ namespace CALBEREL
         /// <summary>
         /// Full display text including the label, used for the registry info values.
         /// </summary>
-        string GUI_GetOrderCode(ComboBox cbx)
+        string GUI_GetSelectedText(ComboBox cbx)
         {
             if (cbx == null) return "";
             if (cbx.SelectedItem == null) return "";
