@@ -1446,21 +1446,21 @@ namespace CALBEREL
         /// <summary>
         /// One character per combo, cbx1 to cbx11; '1' shows the combo.
         /// </summary>
-        void GUI_HideSelector(string x)
+        void GUI_HideSelector(string mask)
         {
             try
             {
-                wizETH.cbx1.Visible = (x[0] == '1');
-                wizETH.cbx2.Visible = (x[1] == '1');
-                wizETH.cbx3.Visible = (x[2] == '1');
-                wizETH.cbx4.Visible = (x[3] == '1');
-                wizETH.cbx5.Visible = (x[4] == '1');
-                wizETH.cbx6.Visible = (x[5] == '1');
-                wizETH.cbx7.Visible = (x[6] == '1');
-                wizETH.cbx8.Visible = (x[7] == '1');
-                wizETH.cbx9.Visible = (x[8] == '1');
-                wizETH.cbx10.Visible = (x[9] == '1');
-                wizETH.cbx11.Visible = (x[10] == '1');
+                wizETH.cbx1.Visible = (mask[0] == '1');
+                wizETH.cbx2.Visible = (mask[1] == '1');
+                wizETH.cbx3.Visible = (mask[2] == '1');
+                wizETH.cbx4.Visible = (mask[3] == '1');
+                wizETH.cbx5.Visible = (mask[4] == '1');
+                wizETH.cbx6.Visible = (mask[5] == '1');
+                wizETH.cbx7.Visible = (mask[6] == '1');
+                wizETH.cbx8.Visible = (mask[7] == '1');
+                wizETH.cbx9.Visible = (mask[8] == '1');
+                wizETH.cbx10.Visible = (mask[9] == '1');
+                wizETH.cbx11.Visible = (mask[10] == '1');
             }
             catch { }
         }
