@@ -867,61 +867,61 @@ namespace CALBEREL
         /// </summary>
         bool DB_Check04MxxA1_Option(
                 int baugroesse,
-                string astr,
-                string _1option)
+                string position,
+                string option)
         {
             if (baugroesse == 32)                   //ETH032xM05/M10/M16:
             {
-                if (_1option == "1")
+                if (option == "1")
                 {
-                    if (astr == "A" || astr == "B" || astr == "C" || astr == "D" || astr == "G" || astr == "H" || astr == "J" || astr == "K") return true;
+                    if (position == "A" || position == "B" || position == "C" || position == "D" || position == "G" || position == "H" || position == "J" || position == "K") return true;
                 }
-                if (_1option == "2" || _1option == "4")
+                if (option == "2" || option == "4")
                 {
-                    if (astr == "A" || astr == "C" || astr == "E" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "E" || position == "G" || position == "J") return true;
                 }
-                if (_1option == "3" || _1option == "5")
+                if (option == "3" || option == "5")
                 {
-                    if (astr == "B" || astr == "D" || astr == "F" || astr == "H" || astr == "K") return true;
+                    if (position == "B" || position == "D" || position == "F" || position == "H" || position == "K") return true;
                 }
             }
 
             if (baugroesse == 50)                   //ETH050xM05/M10/M20:
             {
-                if (_1option == "1")
+                if (option == "1")
                 {
-                    if (astr == "A" || astr == "B" || astr == "C" || astr == "D" || astr == "G" || astr == "H" || astr == "J" || astr == "K") return true;
+                    if (position == "A" || position == "B" || position == "C" || position == "D" || position == "G" || position == "H" || position == "J" || position == "K") return true;
                 }
-                if (_1option == "3" || _1option == "5")
+                if (option == "3" || option == "5")
                 {
-                    if (astr == "A" || astr == "C" || astr == "E" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "E" || position == "G" || position == "J") return true;
                 }
-                if (_1option == "2" || _1option == "4")
+                if (option == "2" || option == "4")
                 {
-                    if (astr == "B" || astr == "D" || astr == "F" || astr == "H" || astr == "K") return true;
+                    if (position == "B" || position == "D" || position == "F" || position == "H" || position == "K") return true;
                 }
             }
 
             if (baugroesse == 80)
             {                   //ETH080xM10/M20/M32:
-                if (_1option == "1")
+                if (option == "1")
                 {
-                    if (astr == "A" || astr == "C" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "G" || position == "J") return true;
                 }
                 else
                 {
-                    if (astr == "A" || astr == "C" || astr == "E" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "E" || position == "G" || position == "J") return true;
                 }
             }
             if (baugroesse == 100)
             {                   //ETH100xM10/M20:
-                if (_1option == "1")
+                if (option == "1")
                 {
-                    if (astr == "A" || astr == "C" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "G" || position == "J") return true;
                 }
                 else
                 {
-                    if (astr == "A" || astr == "C" || astr == "E" || astr == "G" || astr == "J") return true;
+                    if (position == "A" || position == "C" || position == "E" || position == "G" || position == "J") return true;
                 }
             }
             return false;
