@@ -65,8 +65,7 @@ namespace MibeVia
             }
             // A non-numeric entry in the file throws FormatException rather than returning the
             // default.
-            int iresult = int.Parse(result.ToString());
-            return iresult;
+            return int.Parse(result.ToString());
         }
         public static bool INI_RdBool(string section, string key, bool defaultvalue)
         {
@@ -272,16 +271,14 @@ namespace MibeVia
             if(!DB_FBWIZ_IsOpen) return null;
             OleDbCommand cmd = mdbFBWIZ.CreateCommand();
             cmd.CommandText = sqlcmd;
-            OleDbDataReader reader = cmd.ExecuteReader();
-            return reader;
+            return cmd.ExecuteReader();
         }
         public static OleDbDataReader DB_C3_GetReader(string sqlcmd)
         {
             if(!DB_C3_IsOpen) return null;
             OleDbCommand cmd = mdbC3MGR.CreateCommand();
             cmd.CommandText = sqlcmd;
-            OleDbDataReader reader = cmd.ExecuteReader();
-            return reader;
+            return cmd.ExecuteReader();
         }
         public static string DB_GetErrorStr(int id)
         {
@@ -379,7 +376,7 @@ namespace MibeVia
         private static void DB_FBWIZ_DoSQLCommand(string sqlstr)
         {
             OleDbCommand cmd = mdbFBWIZ.CreateCommand();
-            cmd.CommandText = sqlstr.ToString();
+            cmd.CommandText = sqlstr;
             // The reader from this command is never read; it is used here only to execute the
             // statement and is closed at once.
             cmd.ExecuteReader().Close();
@@ -389,8 +386,7 @@ namespace MibeVia
         {
             OleDbCommand cmd = mdbDokuSource.CreateCommand();
             cmd.CommandText = sql;
-            OleDbDataReader reader = cmd.ExecuteReader();
-            return reader;
+            return cmd.ExecuteReader();
         }
 
         // Some parsing stuff
@@ -589,7 +585,7 @@ namespace MibeVia
             string dbsource = "l:\\PUBLIC\\Compax3\\objektDB\\c3_beschreibung_3.mdb";
             lb.BackColor = Color.Yellow;
             lb.Items.Add("Create new PD_OBJ - Tabellen: " + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString());
-            lb.Items.Add("Source DB: " + dbsource.ToString());
+            lb.Items.Add("Source DB: " + dbsource);
             lb.Items.Add("Target DB: " + DB_GetFBWIZpath());
             lb.Items.Add("");
             // The source database is opened before the mapping table is emptied, so if the source
