@@ -776,7 +776,7 @@ namespace MibeVia
             lb.Items.Add("List of all I20T20 mapping objects " + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString());
             lb.Items.Add("");
 
-            OleDbDataReader reader = DB_GetReader(string.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX"));
+            OleDbDataReader reader = DB_GetReader("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX");
             if(reader == null) return;   // database not open: the list stays empty
             MappingObj m;
             while(reader.Read())
@@ -799,7 +799,7 @@ namespace MibeVia
             lb.Items.Add("List of all mapping objects (pdsigno > 0) " + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString());
             lb.Items.Add("");
 
-            OleDbDataReader reader = DB_GetReader(string.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX"));
+            OleDbDataReader reader = DB_GetReader("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY IDXSIDX");
             if(reader == null) return;   // database not open: the list stays empty
             MappingObj m;
             while(reader.Read())

@@ -646,7 +646,7 @@ namespace MibeVia
             TreeNode title = new TreeNode("DUMMY");
             MappingObj m;
 
-            OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME"));
+            OleDbDataReader r = Core.DB_GetReader("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME");
 
             while (r.Read())
             {
@@ -694,7 +694,7 @@ namespace MibeVia
             TreeNode title = new TreeNode("DUMMY");
             MappingObj m;
 
-            OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME"));
+            OleDbDataReader r = Core.DB_GetReader("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME");
 
             while (r.Read())
             {
@@ -881,7 +881,7 @@ namespace MibeVia
             TreeNode title = new TreeNode("DUMMY");
             MappingObj m;
 
-            OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME"));
+            OleDbDataReader r = Core.DB_GetReader("SELECT * FROM MAPPINGOBJS WHERE PDSIGNO > 0 ORDER BY ONAME");
             if (r == null) return;   // database not open: the tree stays empty
 
             if (DeviceFilterEnabled)
