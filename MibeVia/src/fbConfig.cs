@@ -1387,7 +1387,7 @@ namespace MibeVia
         {
             // Shared by both save routines and the default mapping. A run mode below 1 means none
             // has been chosen.
-            Core.GUI_ShowError(20999, Core.DB_GetErrorStr(20999), Core.DB_GetErrorStr(20998), null, null);
+            Core.GUI_ShowError(20999, Core.DB_GetErrorStr(20999), Core.DB_GetErrorStr(20998));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace MibeVia
                 lblDcpVersion.Text = Core.FB_GetAssemblyVersion();
                 if (!fbConfig.InitFbConfig())
                 {
-                    Core.GUI_ShowError(1, "Invalid conditions to execute wizard", "Fieldbus wizard will be closed !", null, null);
+                    Core.GUI_ShowError(1, "Invalid conditions to execute wizard", "Fieldbus wizard will be closed !");
                     // Close here still raises FormClosing, so ShutdownCore runs on this path too.
                     Close();
                 }
@@ -47,7 +47,7 @@ namespace MibeVia
             }
             else
             {
-                Core.GUI_ShowError(2, "No C3 ServoManager instance found !", "Fieldbus wizard will be closed !", null, null);
+                Core.GUI_ShowError(2, "No C3 ServoManager instance found !", "Fieldbus wizard will be closed !");
                 Close();
             }
         }
