@@ -748,27 +748,25 @@ namespace MibeVia
         // Following functions were used to test the fbobj structure and combobox funtion.
         public static string MOBJ_GetMappingObjectInfo(MappingObj m)
         {
-            string cmd = "PAD";
+            string dir = "PAD";
             // PAD marks PLC-to-drive data, PED drive-to-PLC.
-            if(!m.PlcToC3) cmd = "PED";
+            if(!m.PlcToC3) dir = "PED";
             // IdxSidx packs index and subindex as index*1000+subindex, e.g. 8002004 gives index
             // 8002 and subindex 4; subindexes of 1000 or more would spill into the index.
             int idx = m.IdxSidx / 1000;
-            int sidx2 = m.IdxSidx - (idx * 1000);
+            int sidx = m.IdxSidx - (idx * 1000);
             // Only arguments 0 to 4 appear in the format string; the extra arguments are ignored.
-            string line = string.Format("{0,4}.{1,-3} PD{2,4} {3} {4}", idx.ToString(), sidx2.ToString(), m.PdSigNo, cmd.ToString(), m.Name,
-                                                                                      cmd.ToString(), "", "");
-            return line;
+            return string.Format("{0,4}.{1,-3} PD{2,4} {3} {4}", idx, sidx, m.PdSigNo, dir, m.Name,
+                                                                                      dir, "", "");
         }
         public static string MOBJ_GetMappingObjectInfo2(MappingObj m)
         {
-            string cmd = "PAD";
-            if(!m.PlcToC3) cmd = "PED";
+            string dir = "PAD";
+            if(!m.PlcToC3) dir = "PED";
             int idx = m.IdxSidx / 1000;
-            int sidx2 = m.IdxSidx - (idx * 1000);
-            string line = string.Format("{0,4}.{1,-3} PD{2,4} {3} {4} {5} // {6}", idx.ToString(), sidx2.ToString(), m.PdSigNo, cmd.ToString(), m.Name,
+            int sidx = m.IdxSidx - (idx * 1000);
+            return string.Format("{0,4}.{1,-3} PD{2,4} {3} {4} {5} // {6}", idx, sidx, m.PdSigNo, dir, m.Name,
                                                                                       m.IxxTxx, m.REM1);
-            return line;
         }
         public static void DB_Do_GetListOfI20T20_MappingObjects(ListBox lb)
         {
