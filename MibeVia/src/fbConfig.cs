@@ -1074,18 +1074,18 @@ namespace MibeVia
             if (ped) start += 30;
 
             int retval = 0;
-            int wk = 0;
+            int value = 0;
 
-            Core.c3.IPC_RdCFGIntValue(start, ref wk, 0);
-            if (wk > 0)
+            Core.c3.IPC_RdCFGIntValue(start, ref value, 0);
+            if (value > 0)
             {
                 // A line of 0 or less means the slot is empty and 0 is returned without reading
                 // the index. An index read that fails falls back to -1 and is left out, so only
                 // the line part remains.
-                retval = wk * 1000;
+                retval = value * 1000;
                 start += 10;
-                Core.c3.IPC_RdCFGIntValue(start, ref wk, -1);
-                if (wk >= 0) retval += wk;
+                Core.c3.IPC_RdCFGIntValue(start, ref value, -1);
+                if (value >= 0) retval += value;
             }
 
             return retval;
@@ -1103,13 +1103,13 @@ namespace MibeVia
             if (ped) start += 30;
 
             // Splits IdxSidx into thousands and remainder. For 3001 that gives line 3 and index 1.
-            int MODBUS_L = m.IdxSidx / 1000;
-            int MODBUS_I = m.IdxSidx - (MODBUS_L * 1000);
+            int line = m.IdxSidx / 1000;
+            int index = m.IdxSidx - (line * 1000);
 
-            if (Core.c3.IPC_WrCFGIntValue(start, MODBUS_L))
+            if (Core.c3.IPC_WrCFGIntValue(start, line))
             {
                 start += 10;
-                if (!Core.c3.IPC_WrCFGIntValue(start, MODBUS_I)) Set_SaveSettingsError();
+                if (!Core.c3.IPC_WrCFGIntValue(start, index)) Set_SaveSettingsError();
                 start += 10;
                 if (!Core.c3.IPC_WrCFGIntValue(start, m.PdSigNo)) Set_SaveSettingsError();
             }
