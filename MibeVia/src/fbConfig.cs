@@ -625,13 +625,13 @@ namespace MibeVia
         /// Shared by PROFIBUS and PROFINET. The dialog starts from PAD slot selindex, even when it
         /// is opened for a PED slot.
         /// </summary>
-        private static frmMOSEL GUI_I20_CreateMoselDialog(int selindex, int id1)
+        private static frmMOSEL GUI_I20_CreateMoselDialog(int selindex, int delTextId)
         {
             frmMOSEL dlg = new frmMOSEL(PLC_C3[selindex]);
 
             dlg.btnOk.Text = Core.DB_GetGuiStr(11);
             dlg.btnCancel.Text = Core.DB_GetGuiStr(10);
-            dlg.btnDel.Text = Core.DB_GetGuiStr(id1);
+            dlg.btnDel.Text = Core.DB_GetGuiStr(delTextId);
             dlg.pictureBox1.Image = GUI_GetFBImage();
 
             dlg.treeView1.Nodes.Clear();
@@ -919,27 +919,27 @@ namespace MibeVia
 
         private static void GUI_I20_SelectPxD(int selindex, bool isPAD)
         {
-            int ResID1, ResID2;
+            int delTextId, titleTextId;
             MappingObj curMo;
 
             if (isPAD)
             {
-                ResID1 = 20108;
-                ResID2 = 20107;
+                delTextId = 20108;
+                titleTextId = 20107;
                 curMo = PLC_C3[selindex];
             }
             else
             {
-                ResID1 = 20118;
-                ResID2 = 20117;
+                delTextId = 20118;
+                titleTextId = 20117;
                 curMo = C3_PLC[selindex];
             }
 
-            frmMOSEL dlg = GUI_I20_CreateMoselDialog(selindex, ResID1);
+            frmMOSEL dlg = GUI_I20_CreateMoselDialog(selindex, delTextId);
 
             GUI_I20I32_CreateMappingList_ALL(dlg, isPAD);
 
-            dlg.Text = String.Format("{0} {1} = {2}", Core.DB_GetGuiStr(ResID2), selindex + 1, GUI_Ixx_PxDname(curMo));
+            dlg.Text = String.Format("{0} {1} = {2}", Core.DB_GetGuiStr(titleTextId), selindex + 1, GUI_Ixx_PxDname(curMo));
 
             if (dlg.ShowDialog() != DialogResult.Cancel)
             {
@@ -1580,27 +1580,27 @@ namespace MibeVia
 
         private static void GUI_I32_SelectPxD(int selindex, bool isPAD)
         {
-            int ResID1, ResID2;
+            int delTextId, titleTextId;
             MappingObj curMo;
 
             if (isPAD)
             {
-                ResID1 = 20108;
-                ResID2 = 20107;
+                delTextId = 20108;
+                titleTextId = 20107;
                 curMo = PLC_C3[selindex];
             }
             else
             {
-                ResID1 = 20118;
-                ResID2 = 20117;
+                delTextId = 20118;
+                titleTextId = 20117;
                 curMo = C3_PLC[selindex];
             }
 
-            frmMOSEL dlg = GUI_I20_CreateMoselDialog(selindex, ResID1);
+            frmMOSEL dlg = GUI_I20_CreateMoselDialog(selindex, delTextId);
 
             GUI_I20I32_CreateMappingList_ALL(dlg, isPAD);
 
-            dlg.Text = String.Format("{0} {1} = {2}", Core.DB_GetGuiStr(ResID2), selindex + 1, GUI_Ixx_PxDname(curMo));
+            dlg.Text = String.Format("{0} {1} = {2}", Core.DB_GetGuiStr(titleTextId), selindex + 1, GUI_Ixx_PxDname(curMo));
 
             if (dlg.ShowDialog() != DialogResult.Cancel)
             {
