@@ -381,32 +381,32 @@ namespace MibeVia
         /// </summary>
         public static void GUI_Draw_PADPED_Graph(Panel pnl, bool pad)
         {
-            Pen gr = new Pen(Color.Black);
+            Pen pen = new Pen(Color.Black);
 
             int w = (pnl.Width - 6) / 16;
             int h = (pnl.Height - 6);
 
-            gr.Width = 3;
+            pen.Width = 3;
 
-            int PW = w * PedWords;
-            if (pad) PW = w * PadWords;
+            int fillWidth = w * PedWords;
+            if (pad) fillWidth = w * PadWords;
 
-            Graphics gg = pnl.CreateGraphics();
+            Graphics g = pnl.CreateGraphics();
 
-            using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) gg.FillRectangle(br, new Rectangle(2, 1, PW, h));
+            using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) g.FillRectangle(br, new Rectangle(2, 1, fillWidth, h));
 
             for (int l = 0; l <= 15; l++)
             {
-                gg.DrawRectangle(gr, new Rectangle(l * w + 2, 1, w, h));
+                g.DrawRectangle(pen, new Rectangle(l * w + 2, 1, w, h));
             }
 
-            gg.Dispose();
-            gr.Dispose();
+            g.Dispose();
+            pen.Dispose();
         }
 
         public static void GUI_DrawPLC2C3(PaintEventArgs e)
         {
-            Pen gr = new Pen(Color.Black);
+            Pen pen = new Pen(Color.Black);
             int l;
 
             // Layout comes from the panel's client area, not the clip rectangle, so a partial
@@ -414,37 +414,37 @@ namespace MibeVia
             int w = (Core.fmain.pnlP2.ClientSize.Width - 6) / 16;
             int h = (Core.fmain.pnlP2.ClientSize.Height - 6);
 
-            gr.Width = 3;
+            pen.Width = 3;
 
             using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) e.Graphics.FillRectangle(br, new Rectangle(2, 1, w * PadWords, h));
 
             for (l = 0; l <= 15; l++)
             {
-                e.Graphics.DrawRectangle(gr, new Rectangle(l * w + 2, 1, w, h));
+                e.Graphics.DrawRectangle(pen, new Rectangle(l * w + 2, 1, w, h));
             }
 
-            gr.Dispose();
+            pen.Dispose();
         }
 
         public static void GUI_DrawC32PLC(PaintEventArgs e)
         {
-            Pen gr = new Pen(Color.Black);
+            Pen pen = new Pen(Color.Black);
             int l;
 
             int w = (Core.fmain.pnlP3.ClientSize.Width - 6) / 16;
             int h = (Core.fmain.pnlP3.ClientSize.Height - 6);
 
-            gr.Width = 3;
+            pen.Width = 3;
 
             using (SolidBrush br = new SolidBrush(Core.colSeldelioGold)) e.Graphics.FillRectangle(br, new Rectangle(2, 1, w * PedWords, h));
 
 
             for (l = 0; l <= 15; l++)
             {
-                e.Graphics.DrawRectangle(gr, new Rectangle(l * w + 2, 1, w, h));
+                e.Graphics.DrawRectangle(pen, new Rectangle(l * w + 2, 1, w, h));
             }
 
-            gr.Dispose();
+            pen.Dispose();
         }
 
 
