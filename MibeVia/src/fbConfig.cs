@@ -1144,11 +1144,11 @@ namespace MibeVia
         /// </summary>
         private static int I20_GetErrorReaction()
         {
-            int w = 0;
-            Core.c3.IPC_RdCFGIntValue(477, ref w, 1);
-            if (w < 1) w = 2; //set to FaultStop
+            int reaction = 0;
+            Core.c3.IPC_RdCFGIntValue(477, ref reaction, 1);
+            if (reaction < 1) reaction = 2; //set to FaultStop
 
-            return (w - 1);
+            return (reaction - 1);
         }
 
         private static bool I20_SetErrorReaction()
@@ -1331,11 +1331,11 @@ namespace MibeVia
         /// </summary>
         private static int I32_GetErrorReaction()
         {
-            int w = 0;
-            Core.c3.IPC_RdCFGIntValue(4602, ref w, 1);
-            if (w < 1) w = 2; //set to FaultStop
+            int reaction = 0;
+            Core.c3.IPC_RdCFGIntValue(4602, ref reaction, 1);
+            if (reaction < 1) reaction = 2; //set to FaultStop
 
-            return (w - 1);
+            return (reaction - 1);
         }
 
         private static bool I32_SetErrorReaction()
@@ -1495,12 +1495,12 @@ namespace MibeVia
             PPO = I20_PPO_Calc(PadWords, PedWords, I32_AzyklischerKanal);
 
 
-            int wt;
+            int maxWords;
 
-            wt = PadWords;
-            if (PedWords > PadWords) wt = PedWords;
+            maxWords = PadWords;
+            if (PedWords > PadWords) maxWords = PedWords;
 
-            Core.fmain.lblINFO.Text = String.Format("{0} I/O {1} Worte (PPO{2})", Core.c3.IPC_DB_getstr(9, 16210 + I32_AzyklischerKanal), wt, PPO);
+            Core.fmain.lblINFO.Text = String.Format("{0} I/O {1} Worte (PPO{2})", Core.c3.IPC_DB_getstr(9, 16210 + I32_AzyklischerKanal), maxWords, PPO);
         }
 
 
