@@ -92,7 +92,7 @@ namespace MibeVia
 
         private ToolStripMenuItem resetToDefaultToolStripMenuItem1;
 
-        private ToolStripLabel lblDcpVersion;
+        private ToolStripLabel lblWizardVersion;
 
         private ToolStripDropDownButton toolStripDropDownButton1;
 
@@ -124,7 +124,7 @@ namespace MibeVia
             tsDebug = new ToolStrip();
             btnImport = new ToolStripButton();
             lblC3Inst = new ToolStripLabel();
-            lblDcpVersion = new ToolStripLabel();
+            lblWizardVersion = new ToolStripLabel();
             toolStripDropDownButton1 = new ToolStripDropDownButton();
             resetSettingsToolStripMenuItem = new ToolStripMenuItem();
             toolStripMenuItem1 = new ToolStripSeparator();
@@ -242,7 +242,7 @@ namespace MibeVia
             tsDebug.Items.AddRange(new ToolStripItem[] {
             btnImport,
             lblC3Inst,
-            lblDcpVersion,
+            lblWizardVersion,
             toolStripDropDownButton1});
             tsDebug.Location = new Point(0, 0);
             tsDebug.Name = "tsDebug";
@@ -267,11 +267,11 @@ namespace MibeVia
             lblC3Inst.Size = new Size(21, 22);
             lblC3Inst.Text = "C3";
             // 
-            // lblDcpVersion
+            // lblWizardVersion
             // 
-            lblDcpVersion.Name = "lblDcpVersion";
-            lblDcpVersion.Size = new Size(30, 22);
-            lblDcpVersion.Text = "DCP";
+            lblWizardVersion.Name = "lblWizardVersion";
+            lblWizardVersion.Size = new Size(30, 22);
+            lblWizardVersion.Text = "DCP";
             // 
             // toolStripDropDownButton1
             // 

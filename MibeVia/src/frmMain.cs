@@ -34,7 +34,7 @@ namespace MibeVia
             {
                 lblC3Inst.Text = Core.c3.C3Mgr_GetProcessInfo();
                 lblC3Inst.BackColor = Color.LightGreen;
-                lblDcpVersion.Text = Core.FB_GetAssemblyVersion();
+                lblWizardVersion.Text = Core.FB_GetAssemblyVersion();
                 if (!fbConfig.InitFbConfig())
                 {
                     Core.GUI_ShowError(1, "Invalid conditions to execute wizard", "Fieldbus wizard will be closed !");
