@@ -602,11 +602,11 @@ namespace MibeVia
 
             int counter = 0;
             int flags;
-            System.Diagnostics.Stopwatch s = new Stopwatch();
-            s.Start();
+            System.Diagnostics.Stopwatch stopwatch = new Stopwatch();
+            stopwatch.Start();
             OleDbDataReader r = MDB_DokuGetReader("select * from Objektliste order by Objekt_id");
             PDobjInterface pd;
-            int i;
+            int objId;
             while(r.Read())
             {
                 flags = (int)r["FLAGS"];
@@ -614,12 +614,12 @@ namespace MibeVia
                 // any other combination of bits is skipped without being counted.
                 if((flags & 8) >= 8)    // Only IN/OUT with Bus and Drive Bit are interesting and have a PD-RAM Object
                 {
-                    i = (int)r["Objekt_Id"];
-                    pd = MOBJ_GetDescription(i, flags);
+                    objId = (int)r["Objekt_Id"];
+                    pd = MOBJ_GetDescription(objId, flags);
                     // MOBJ_GetDescription only fills ObjektID when a description row exists and is
                     // bus-configured, so a mismatch here means the object has no usable
                     // description and is left out of the mapping table.
-                    if(i == pd.ObjektID)
+                    if(objId == pd.ObjektID)
                     {
                         pd.ObjName = (string)r["Objekt_Name"];
                         pd.DSP_TYPE = INT_Parse(r["DSP_TYPE"], 0);
@@ -640,9 +640,9 @@ namespace MibeVia
             r.Close();
             mdbDokuSource.Close();
             lb.BackColor = Color.White;
-            s.Stop();
+            stopwatch.Stop();
             lb.Items.Add("");
-            lb.Items.Add("Anzahl Objekte: " + counter.ToString() + " " + s.Elapsed.ToString());
+            lb.Items.Add("Anzahl Objekte: " + counter.ToString() + " " + stopwatch.Elapsed.ToString());
             lb.SelectedIndex = lb.Items.Count - 1;
 
             DB_InsertChangeLog("Import PDobj from object description database", string.Format("Count objects: {0}", counter), " ");
