@@ -31,7 +31,7 @@ namespace MibeVia.Tests
 
         public MibeViaTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "p004_" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(Path.GetTempPath(), "MibeVia_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "DB"));
             db = Path.Combine(dir, "DB", "CPX3_FBWIZ.MDB");
             Sqlite(db, File.ReadAllText(Path.Combine(Root, "MibeVia/DB/CPX3_FBWIZ.sql")));
@@ -166,7 +166,7 @@ namespace MibeVia.Tests
         const string PedRow1 = "PED 1|Statusword 1[1000.3][#101/1w]  U16|Y", PedRow2 = "PED 2|Actual flow[680.1][#110/1w]  I16|Y";
 
         [Fact]
-        public void J1_NoDriveProject_ShowsError2AndCloses()
+        public void NoDriveProject_ShowsError2AndCloses()
         {
             Environment.SetEnvironmentVariable("C3MGR_PROJECT", Path.Combine(dir, "missing.ini"));
             Start();
@@ -176,7 +176,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J2_Profibus_ShowsDriveSettingsSlotsAndDefaults()
+        public void Profibus_ShowsDriveSettingsSlotsAndDefaults()
         {
             Start();
             Assert.Equal("disabled", Ini("PRJ", "MainWindow"));
@@ -201,7 +201,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J3_Profinet_LoadsDefaultsAndChannel()
+        public void Profinet_LoadsDefaultsAndChannel()
         {
             SetIni("CFG", "10", "C3S025V2F10I32T20M21");
             Start();
@@ -217,7 +217,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J4_Navigation_ButtonsFollowTab()
+        public void Navigation_ButtonsFollowTab()
         {
             Start();
             Func<string> state = () => f.tabControl1.SelectedIndex + " " + f.btnBack.Enabled + " " + f.btnNext.Text;
@@ -234,7 +234,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J5_SettingChange_RecomputesPpoOnly()
+        public void SettingChange_RecomputesPpoOnly()
         {
             Start();
             f.comboBox2.SelectedIndex = 1;
@@ -243,7 +243,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J6_MapPadSlot_DeleteAndDeviceFilter()
+        public void MapPadSlot_DeleteAndDeviceFilter()
         {
             Start();
             string tree = null, title = null;
@@ -264,7 +264,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J7_MapPedSlot_GroupNodeNotAccepted()
+        public void MapPedSlot_GroupNodeNotAccepted()
         {
             Start();
             string tree = null;
@@ -284,7 +284,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J8_Finish_WritesDriveAndCloses()
+        public void Finish_WritesDriveAndCloses()
         {
             Start();
             f.comboBox2.SelectedIndex = 1;
@@ -303,7 +303,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J8_Finish_Over16Words_ErrorAndNothingWritten()
+        public void Finish_Over16Words_ErrorAndNothingWritten()
         {
             foreach (string n in new[] { "501", "502", "503", "504", "505", "506", "507", "508", "4501" })
             {
@@ -323,7 +323,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J9_Cancel_ClosesWithoutWriting()
+        public void Cancel_ClosesWithoutWriting()
         {
             Start();
             f.comboBox2.SelectedIndex = 1;
@@ -335,7 +335,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J10_DebugStrip_SecretClicksAndResetSettings()
+        public void DebugStrip_SecretClicksAndResetSettings()
         {
             Start();
             var strip = Get<ToolStrip>(f, "tsDebug");
@@ -352,7 +352,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J11_Import_RebuildsMappingObjectsListsAndCopies()
+        public void Import_RebuildsMappingObjectsListsAndCopies()
         {
             Environment.CurrentDirectory = dir;
             Start();
@@ -394,7 +394,7 @@ namespace MibeVia.Tests
         }
 
         [Fact]
-        public void J11_NoDatabase_ListsAndDialogStayEmpty()
+        public void NoDatabase_ListsAndDialogStayEmpty()
         {
             File.Delete(db);
             SetIni("CFG", "10", "C3S025V2F10I20T11M21");
