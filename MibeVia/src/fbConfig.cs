@@ -813,11 +813,11 @@ namespace MibeVia
 
             for (int fbx = 1; fbx <= 16; fbx++)
             {
-                int i = I20_GetPxD(false, fbx);
-                PLC_C3[fbx - 1] = DB_GetMappingObj(i);
+                int idxsidx = I20_GetPxD(false, fbx);
+                PLC_C3[fbx - 1] = DB_GetMappingObj(idxsidx);
 
-                i = I20_GetPxD(true, fbx);
-                C3_PLC[fbx - 1] = DB_GetMappingObj(i);
+                idxsidx = I20_GetPxD(true, fbx);
+                C3_PLC[fbx - 1] = DB_GetMappingObj(idxsidx);
             }
 
             DCP_T20_DoDefaultMapping();
@@ -858,11 +858,11 @@ namespace MibeVia
             //load pid and set objects
             for (int fbx = 1; fbx <= 16; fbx++)
             {
-                int i = I32_GetPxD(false, fbx);
-                PLC_C3[fbx - 1] = DB_GetMappingObj(i);
+                int idxsidx = I32_GetPxD(false, fbx);
+                PLC_C3[fbx - 1] = DB_GetMappingObj(idxsidx);
 
-                i = I32_GetPxD(true, fbx);
-                C3_PLC[fbx - 1] = DB_GetMappingObj(i);
+                idxsidx = I32_GetPxD(true, fbx);
+                C3_PLC[fbx - 1] = DB_GetMappingObj(idxsidx);
             }
 
             DCP_T20_DoDefaultMapping();
