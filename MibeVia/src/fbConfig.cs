@@ -1406,13 +1406,13 @@ namespace MibeVia
             }
 
             // At most one row is used, the first one matching this bus and run mode. With no row,
-            // i_pad and i_ped stay -1 and both loops below do nothing.
+            // padDefaults and pedDefaults stay -1 and both loops below do nothing.
             OleDbDataReader r = Core.DB_GetReader(String.Format("SELECT * FROM DCPT20Default WHERE IxxTxx = 'I{0}T{1}' and DCPrunMode = {2}", ixx, txx, DCP_RunMode));
 
             string[] pad = null;
             string[] ped = null;
-            int i_pad = -1;
-            int i_ped = -1;
+            int padDefaults = -1;
+            int pedDefaults = -1;
 
             if (r.Read())
             {
@@ -1422,8 +1422,8 @@ namespace MibeVia
                 // PADno and PEDno give how many leading slots are defaults. They index the split
                 // lists, so each list needs at least that many entries, and each entry must parse
                 // as an integer.
-                i_pad = (int)r["PADno"];
-                i_ped = (int)r["PEDno"];
+                padDefaults = (int)r["PADno"];
+                pedDefaults = (int)r["PEDno"];
             }
 
             r.Dispose();
@@ -1433,12 +1433,12 @@ namespace MibeVia
             // defaults, so the list highlights them and double-click refuses to edit them.
             if (!PAD_PED_isEmpty)
             {
-                for (int i = 0; i < i_pad; i++)
+                for (int i = 0; i < padDefaults; i++)
                 {
                     PLC_C3[i].SetAsDefault();
                 }
 
-                for (int i = 0; i < i_ped; i++)
+                for (int i = 0; i < pedDefaults; i++)
                 {
                     C3_PLC[i].SetAsDefault();
                 }
@@ -1447,12 +1447,12 @@ namespace MibeVia
 
             // The drive had no mapping, so the default objects are loaded from the database and
             // marked as defaults.
-            for (int i = 0; i < i_pad; i++)
+            for (int i = 0; i < padDefaults; i++)
             {
                 PLC_C3[i] = DB_GetMappingObj_DEFAULT(Int32.Parse(pad[i]));
             }
 
-            for (int i = 0; i < i_ped; i++)
+            for (int i = 0; i < pedDefaults; i++)
             {
                 C3_PLC[i] = DB_GetMappingObj_DEFAULT(Int32.Parse(ped[i]));
             }
