@@ -420,8 +420,8 @@ namespace MibeVia
                 string profibusnr = r["Profibus-Nr"].ToString();
                 // The Profibus number may be given as "signal/other"; only the part before the
                 // first slash is used as the PD signal number.
-                string[] p = profibusnr.Split('/');
-                retval.PDSIGNO = INT_Parse(p[0], 0);
+                string[] parts = profibusnr.Split('/');
+                retval.PDSIGNO = INT_Parse(parts[0], 0);
                 // Signal numbers outside one byte (0..255) are treated as 0, the same as "not on
                 // the bus".
                 if(retval.PDSIGNO < 0 || retval.PDSIGNO > 255)
