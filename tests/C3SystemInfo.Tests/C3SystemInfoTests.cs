@@ -25,7 +25,7 @@ namespace C3SystemInfo.Tests
         const string IEC = @"Software\Seldelio Fennotor GmbH\C3IEC61131Compiler";
         static readonly string StubDB = FindStubDB();
 
-        readonly string root = Path.Combine(Path.GetTempPath(), "p001_tests_" + Guid.NewGuid().ToString("N"));
+        readonly string root = Path.Combine(Path.GetTempPath(), "C3SystemInfo_tests_" + Guid.NewGuid().ToString("N"));
         readonly string bin, db;
         readonly object oldExe, oldDb, oldTask500;
         readonly string oldXdg = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
@@ -154,7 +154,7 @@ namespace C3SystemInfo.Tests
         #endregion
 
         [Fact]
-        public void J1_MainWindow_ShowsRegisteredInstallationAndSystem()
+        public void MainWindow_ShowsRegisteredInstallationAndSystem()
         {
             string devDir = Path.Combine(root, "Vorlagen J\u00e9r\u00f4me");
             Directory.CreateDirectory(devDir);
@@ -173,7 +173,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J1_MainWindow_NoInstallationRegistered_SaysSo()
+        public void MainWindow_NoInstallationRegistered_SaysSo()
         {
             RegSet(EMD, "EXE", null);
             RegSet(EMD, "Cpx3DBpath", null);
@@ -186,7 +186,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J2_Settings_OptAndDebugFlags_ShownAndWrittenBack()
+        public void Settings_OptAndDebugFlags_ShownAndWrittenBack()
         {
             Core.Initialize(null);
             Core.INI_WrStr("DEBUG", "VIEWS", "2", db + @"\Compax3.ini");
@@ -209,7 +209,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J3_Settings_SystemTab_DefaultTypeAndLastPort()
+        public void Settings_SystemTab_DefaultTypeAndLastPort()
         {
             Core.Initialize(null);
             var frm = Open<frmSettings>();
@@ -219,7 +219,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J4_Settings_Task500_IndexToValue_AndResetToDefault()
+        public void Settings_Task500_IndexToValue_AndResetToDefault()
         {
             Core.Initialize(null);
             RegSet(IEC, "TASK500_SIZE", null);
@@ -243,7 +243,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J5_Settings_DeveloperDownload_WritesAndDeletesTreeIni()
+        public void Settings_DeveloperDownload_WritesAndDeletesTreeIni()
         {
             Core.Initialize(null);
             var frm = Open<frmSettings>();
@@ -262,7 +262,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J6_Settings_LogoClick_RefreshesFromIni()
+        public void Settings_LogoClick_RefreshesFromIni()
         {
             Core.Initialize(null);
             var frm = Open<frmSettings>();
@@ -281,7 +281,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J7_OtherInstallation_ListedAndCustomerDataCopied()
+        public void OtherInstallation_ListedAndCustomerDataCopied()
         {
             string virtualDb = Path.Combine(root, "local", "VirtualStore", Environment.Is64BitOperatingSystem ? "Program Files (x86)" : "Program Files", "Seldelio Fennotor", "C3MGR2", "DB");
             string older = Path.GetDirectoryName(virtualDb);
@@ -309,7 +309,7 @@ namespace C3SystemInfo.Tests
         }
 
         [Fact]
-        public void J8_CopyToClipboard_AndSettingsAndHelperOpenAndClose()
+        public void CopyToClipboard_AndSettingsAndHelperOpenAndClose()
         {
             var frm = Open<frmMain>();
 
