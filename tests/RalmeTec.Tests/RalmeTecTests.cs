@@ -17,7 +17,7 @@ namespace RalmeTec.Tests
     public class RalmeTecTests : IDisposable
     {
         static readonly string Root = FindRoot();
-        readonly string dir = Path.Combine(Path.GetTempPath(), "p002_test_" + Guid.NewGuid().ToString("N"));
+        readonly string dir = Path.Combine(Path.GetTempPath(), "RalmeTec_test_" + Guid.NewGuid().ToString("N"));
         string prj;
         frmMain form;
 
@@ -116,7 +116,7 @@ namespace RalmeTec.Tests
         [Theory]
         [InlineData("C3S025V2F10I20T20M21", new[] { "Run mode", "Sensors", "Braking resistor", "Setpoint input", "Motion control", "Limits" })]
         [InlineData("C3S025V2F10I20T70M21", new[] { "Run mode", "Sensors", "Braking resistor", "Setpoint input", "Motion control", "Limits", "Recipe table" })]
-        public void J1_ConfigMode_BuildsTreeAndCaption(string type, string[] nodes)
+        public void ConfigMode_BuildsTreeAndCaption(string type, string[] nodes)
         {
             Set("CFG", "10", type);
             var f = Start();
@@ -128,7 +128,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J1_InvalidDevice_ShowsErrorAndHidesNavigation()
+        public void InvalidDevice_ShowsErrorAndHidesNavigation()
         {
             Set("MSR", "2999", "XYZ-016");
             var f = Start();
@@ -141,7 +141,7 @@ namespace RalmeTec.Tests
         [Theory]
         [InlineData("0", 3)]
         [InlineData("1", 2)]
-        public void J2_RunModePage(string varPump, int leakageModes)
+        public void RunModePage(string varPump, int leakageModes)
         {
             Set("MSR", "3004", varPump);
             Start();
@@ -165,7 +165,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J3_SensorPage()
+        public void SensorPage()
         {
             var f = Start();
             Cfg.GUI_SelectWizardPage(1);
@@ -195,7 +195,7 @@ namespace RalmeTec.Tests
         [InlineData("C3S025V2F10I20T20M21", new[] { 0, 1, 102 })]
         [InlineData("C3S150V4F10I20T20M21", new[] { 0, 1, 104, 109, 110 })]
         [InlineData("C3H090V4F10I20T20M21", new[] { 0, 1, 111 })]
-        public void J4_BrakingResistorByPowerClass(string type, int[] ids)
+        public void BrakingResistorByPowerClass(string type, int[] ids)
         {
             Set("CFG", "10", type);
             Start();
@@ -215,7 +215,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J4_BrakingResistor_StoredSpecificEntryIsSelected()
+        public void BrakingResistor_StoredSpecificEntryIsSelected()
         {
             Set("CFG", "10", "C3S150V4F10I20T20M21");
             Set("CFG", "212", "110");
@@ -225,7 +225,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J5_LimitsGrid()
+        public void LimitsGrid()
         {
             Start();
             Cfg.GUI_SelectWizardPage(5);
@@ -253,7 +253,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J6_RecipeTable_ProjectOnlineAndCsv()
+        public void RecipeTable_ProjectOnlineAndCsv()
         {
             Set("CFG", "10", "C3S025V2F10I20T70M21");
             var f = Start();
@@ -299,7 +299,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J7_Finish_InvalidJumpsToPageWithMessage()
+        public void Finish_InvalidJumpsToPageWithMessage()
         {
             var f = Start();
             Cfg.wz03RunMode.cbxRunMode.SelectedIndex = 0;
@@ -313,7 +313,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J7_Finish_ValidWritesEverythingAndCloses()
+        public void Finish_ValidWritesEverythingAndCloses()
         {
             var f = Start();
             Cfg.wz03RunMode.cbxRunMode.SelectedIndex = 3;
@@ -331,7 +331,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J8_Selector_WritesNewDcpType()
+        public void Selector_WritesNewDcpType()
         {
             Start();
             var sel = Cfg.wz99DcpSelector;
@@ -356,7 +356,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J8_Selector_ProjectWithoutDcpCode_ShowsNextAndWritesNothingWithoutSelection()
+        public void Selector_ProjectWithoutDcpCode_ShowsNextAndWritesNothingWithoutSelection()
         {
             File.WriteAllLines(prj, File.ReadAllLines(prj).Where(l => !l.StartsWith("2999=")));
             string before = File.ReadAllText(prj);
@@ -372,7 +372,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J9_Refresh_RewritesPumpDataAndCloses()
+        public void Refresh_RewritesPumpDataAndCloses()
         {
             Set("MSR", "3001", "OLD");
             Set("MSR", "3007", "1");
@@ -390,7 +390,7 @@ namespace RalmeTec.Tests
         [Theory]
         [InlineData(false, false)]
         [InlineData(true, true)]
-        public void J10_DebugForceDcp_AcceptsAnyTxx(bool force, bool valid)
+        public void DebugForceDcp_AcceptsAnyTxx(bool force, bool valid)
         {
             Set("CFG", "10", "C3S025V2F10I20T30M21");
             if (force) File.WriteAllText(Path.Combine(dir, "Compax3.ini"), "[DEBUG]\nFORCEDCP=1\n");
@@ -401,7 +401,7 @@ namespace RalmeTec.Tests
         }
 
         [Fact]
-        public void J11_SetpointAndMotionControl_ReachedEditedAndWritten()
+        public void SetpointAndMotionControl_ReachedEditedAndWritten()
         {
             Set("CFG", "3805", "1");
             Set("CFG", "3806", "1500");
