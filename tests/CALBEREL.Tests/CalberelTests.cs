@@ -102,7 +102,7 @@ public class CalberelTests : IDisposable
     [InlineData(0, "ETH Konfiguration v")]
     [InlineData(1, "ETH configuration v")]
     [InlineData(2, "Configuration ETH v")]
-    public void J1_LanguageFromCommandLine(int lang, string title)
+    public void LanguageFromCommandLine(int lang, string title)
     {
         Store(9011 + lang);
         RunExe("-P=" + prc + " -L=" + lang + " -REFRESH");
@@ -111,7 +111,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J2_TenStepsFilteredToACompleteCode()
+    public void TenStepsFilteredToACompleteCode()
     {
         Start(9001);
         Assert.Equal("ETH configuration v1.0.0.0", form.Text);
@@ -144,7 +144,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J3_UserStrokeDialogClampsAndKeeps()
+    public void UserStrokeDialogClampsAndKeeps()
     {
         Start(9003);
         Configure("ETH050", "M10", "C", "3", "K1F", "A", "C", "0200");
@@ -185,7 +185,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J4_GearPageFollowsFlange()
+    public void GearPageFollowsFlange()
     {
         Start(9004);
         Configure("ETH032", "M05", "A", "1", "P1A", "A", "C", "0100", "A");
@@ -224,7 +224,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J5_BackKeepsTheCylinder()
+    public void BackKeepsTheCylinder()
     {
         Start(9005);
         Configure("ETH032", "M10", "C", "2", "K1A", "D", "L", "0200", "C");
@@ -239,7 +239,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J6_FinishWritesTheValues()
+    public void FinishWritesTheValues()
     {
         Start(9006);
         Configure("ETH050", "M10", "C", "3", "K1F", "A", "C", "0200", "B");
@@ -274,7 +274,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J7_CancelWritesCancelled()
+    public void CancelWritesCancelled()
     {
         Store(9007, "Values", "VALID");
         Start(9007);
@@ -284,7 +284,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J8_RestoresStoredCodeAndGear()
+    public void RestoresStoredCodeAndGear()
     {
         Store(9008, "ETHCode", "ETH050M10C3K1FACN0250A", "ETHHub", "250",
             "GearTypeID", "1", "GearType", "Customer gear", "GearRatio", "4", "GearMaxSpeed", "3000", "GearInertia", "7");
@@ -299,7 +299,7 @@ public class CalberelTests : IDisposable
     }
 
     [Fact]
-    public void J9_RefreshRewritesAndCloses()
+    public void RefreshRewritesAndCloses()
     {
         Store(9009, "ETHCode", "ETH032M05A1P1AACN0100A", "ETHHub", "100",
             "GearTypeID", "2060", "GearType", "G2060 planetary gear", "GearRatio", "5", "Values", "cancelled");
